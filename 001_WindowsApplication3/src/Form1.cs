@@ -424,4 +424,40 @@ namespace WindowsApplication3
             set { m_Aact = value; }
         }
     }
+    /// <summary>
+    /// 主窗口: 持有全部设计数据 m_data, 各对话框直接编辑它。
+    /// </summary>
+    public class Form01 : Form
+    {
+        public static list_data m_data;
+
+        private System.ComponentModel.IContainer components = null;
+
+        public Form01()
+        {
+            // 系统路径是 50341.mdb 所在的程序目录 (本程序集所在的目录, 即 Application.StartupPath)。
+            m_data = new list_data(System.IO.Path.GetDirectoryName(typeof(Form01).Assembly.Location));
+            m_data.Init();
+            this.InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.ClientSize = new System.Drawing.Size(800, 560);
+            this.Name = "Form01";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "立式圆筒形钢制焊接储罐设计计算";
+            this.ResumeLayout(false);
+        }
+    }
 }

@@ -16,19 +16,24 @@ namespace WindowsApplication3
         listdata dl, patition_data[] pd,
         JQQ_data[] jqq,
         DingSize ding,
-        DaiLeiQiuQiao dlqq,
+        CDaiLeiQiuQiao dlqq,
         DiJiaoLuoShuan djls,
         kangzhen_data kz,
-        FuPanYingLi fpyl,
-        FuCangZhongXin fczx,
-        FuPanZhiTui fpzt,
-        XingGang xg,
-        RealAreaMoLiang raml,
+        CFuPanYingLi fpyl,
+        CFuCangZhongXin fczx,
+        CFuPanZhiTui fpzt,
+        CXingGang xg,
+        CRealAreaMoLiang raml,
         kangfengquan_data kfq,
         TongQiKong tqk,
-        PanTi pt
+        CPanTi pt
         );
         #endregion
 
     }
+
+    // 报表接口的参数类型: 本程序不传出其中的数据
+    struct DingSize { }
+    struct DiJiaoLuoShuan { }
+    struct TongQiKong { }
 }

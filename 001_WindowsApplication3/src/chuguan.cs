@@ -232,4 +232,34 @@ namespace WindowsApplication3
 	    public double m_L3;//半球的内内半径
 	    public double m_t3;//取比值大的
     };
+    // 加强圈数据
+    public struct JQQ_data
+    {
+        public string m_name;
+        public int m_curDai;//--所在带号
+        public double m_offDai;//--距所在带底的距离
+        public double m_pos;//--距罐底的位置
+        public string m_sJQQJiaoGangType;//--加强圈角钢规格
+        public double m_t1, m_thickS, m_Lh1, m_L1, m_L2, m_Q;
+        public double m_Irm, m_Iact, m_Arm, m_Aact;
+    };
+
+    // 圆薄膜边界条件影响系数K1K2数值表
+    public struct K1K2_data
+    {
+        public double m_lanbta, m_K1, m_K2;
+    };
+
+    // 圆薄膜边界条件影响系数K3数值表
+    public struct K3_data
+    {
+        public double m_lanbta, m_K3;
+    };
+
+    // 风压高度变化系数表
+    public struct FengYaHeightChangeFactor_data
+    {
+        public int m_maxHeight;//--离地面高度
+        public double m_FactorA, m_FactorB, m_FactorC, m_FactorD;
+    };
 }

@@ -101,29 +101,11 @@ namespace WindowsApplication3
 
 		//每一分带的内存储量
 		public double m_Hc;      //storage fluid height of this patition
-		/// <summary>
-		/// This is a value type. Editing a copy taken out of myAL leaves the array unchanged, so
-		/// the methods here write through myAL[i] directly.
-		/// </summary>
-		public struct patition_data			//The data strucuture for every to store the patition information
-		{
-			public string m_patition;		//patition Name
-			public double m_width;			//The patition width
-			public double m_thick;			//The Edge thick
-			public string m_mat;			//The material used
-		};
 		public  	patition_data [] myAL;		//Patition Board data array
 		public double m_SumHe;
 		public double m_minThick;
 
 		//加强圈数据结构
-		public struct	JQQ_data
-		{
-			public	string	m_JQQ;
-			public	double  m_width;
-			public	double  m_thick;
-			public	string	strJQQ;
-		}
 		public int m_NumJQQ;
 		public JQQ_data [] myJQQ;				//加强圈数组
 
@@ -187,6 +169,23 @@ namespace WindowsApplication3
 			public double m;
 			public double v;
 			public double tr;
+			public string matJinban;
+			public string matGaiban;
+			public double JinbanXuYong;
+			public double JinbanTanMo;
+			public double GaibanXuYong;
+			public double GaibanTanMo;
+			public double disReal;
+			public double disMin;
+			public double P;
+			public double jinbanCompressiveStress;
+			public double λ;
+			public double λc;
+			public double xishu;
+			public double jinban_xuyongσc;
+			public double gaiban_xuyongσz;
+			public double Z;
+			public double biban_jubuσs;
 
 		};
 		public LuoShuanModule m_LuoShuanZuoPara;
