@@ -1284,6 +1284,7 @@ namespace WindowsApplication3 {
             numberBox30.Name = "numberBox30";
             numberBox30.Size = new Size(100, 21);
             numberBox30.TabIndex = 147;
+            numberBox30.TextChanged += numberBox30_TextChanged;
             label29.AutoSize = true;
             label29.Location = new Point(19, 126);
             label29.Name = "label29";
@@ -1305,6 +1306,7 @@ namespace WindowsApplication3 {
             numberBox28.Name = "numberBox28";
             numberBox28.Size = new Size(100, 21);
             numberBox28.TabIndex = 147;
+            numberBox28.TextChanged += numberBox28_TextChanged;
             label25.AutoSize = true;
             label25.Location = new Point(19, 74);
             label25.Name = "label25";
@@ -1315,6 +1317,7 @@ namespace WindowsApplication3 {
             numberBox27.Name = "numberBox27";
             numberBox27.Size = new Size(100, 21);
             numberBox27.TabIndex = 147;
+            numberBox27.TextChanged += numberBox27_TextChanged;
             label27.AutoSize = true;
             label27.Location = new Point(19, 22);
             label27.Name = "label27";
@@ -1336,6 +1339,7 @@ namespace WindowsApplication3 {
             numberBox26.Name = "numberBox26";
             numberBox26.Size = new Size(100, 21);
             numberBox26.TabIndex = 138;
+            numberBox26.TextChanged += numberBox26_TextChanged;
             AutoScaleDimensions = new SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(1105, 651);

@@ -13,7 +13,7 @@ public double GetShellEffectWeight()
 			// This uses the corroded thickness and mid-wall diameter D + t/1000. For example, D =
 			// 10, t = 8, C2 = 1, C1 = 0.3 and width 2 give 3307. Each course is rounded before
 			// summing and stored back on the course.
-			myAL[i].m_weight=Math.Round(3.141592653589793*(myAL[i].m_t-m_C2-myAL[i].m_C1)*myAL[i].m_width*(d+myAL[i].m_t/1000)*7.85,0);
+			myAL[i].m_weight=Math.Round(3.141592653589793*(myAL[i].m_t-m_C2-myAL[i].m_C1)*myAL[i].m_width*(d+myAL[i].m_t/1000.0)*7.85,0);
 			sumweight+=myAL[i].m_weight;
 		}
 		

@@ -294,12 +294,12 @@ namespace WindowsApplication3
                 // Always writes ten tripod positions, so m_L3, m_Hn and m_An each need at least
                 // ten entries. The index is appended to the name, for example "三脚架位置L30" to
                 // "三脚架位置L39". Attribute names are matched by exact text, so each of the three
-                // prefixes must stay as it is written here.
+                // prefixes must match the ones readxml reads.
                 for (int i = 0; i < 10; i++)
                 {
                     writer.WriteAttributeString("三脚架位置L3" + i.ToString(), m_PanTi.m_L3[i].ToString());
                     writer.WriteAttributeString("三脚架位置Hn" + i.ToString(), m_PanTi.m_Hn[i].ToString());
-                    writer.WriteAttributeString("三角架位置An" + i.ToString(), m_PanTi.m_An[i].ToString());
+                    writer.WriteAttributeString("三脚架位置An" + i.ToString(), m_PanTi.m_An[i].ToString());
                 }
                 writer.WriteEndElement();//结束"盘梯计算数据"
 

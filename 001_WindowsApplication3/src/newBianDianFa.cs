@@ -265,14 +265,14 @@ namespace WindowsApplication3
         //--计算每一带的实际计算高度
         public double CalHeightCirclePanel(int nIndex)
         {
-            // m_H minus the widths of entries 1 through nIndex-1, since entry 0 cancels out.
+            // m_H minus the widths of the courses below course nIndex (entries 0 through nIndex-2).
             // nIndex 1 gives m_H. Example: H 15 with all widths 2 and nIndex 3 gives 11.
             double calH=0;
             for (int i = 0; i < nIndex;i++ )
             {
                 calH = calH + myAL[i].baseData.m_width;
             }
-            calH = calH - myAL[0].baseData.m_width;
+            calH = calH - myAL[nIndex - 1].baseData.m_width;
             return Math.Round((m_H - calH),2);
         }
         ///--计算壳体所需厚度
