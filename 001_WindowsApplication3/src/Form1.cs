@@ -425,13 +425,42 @@ namespace WindowsApplication3
         }
     }
     /// <summary>
-    /// 主窗口: 持有全部设计数据 m_data, 各对话框直接编辑它。
+    /// 主窗口: 持有全部设计数据 m_data, 各对话框直接编辑它。菜单打开、保存设计文件, 进行计算,
+    /// 打开各对话框并输出参数文件; 窗口列出各带壁板、加强圈和其余计算结果。
     /// </summary>
     public class Form01 : Form
     {
         public static list_data m_data;
 
         private System.ComponentModel.IContainer components = null;
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem 文件ToolStripMenuItem;
+        private ToolStripMenuItem 打开ToolStripMenuItem;
+        private ToolStripMenuItem 保存ToolStripMenuItem;
+        private ToolStripMenuItem 退出ToolStripMenuItem;
+        private ToolStripMenuItem 计算ToolStripMenuItem;
+        private ToolStripMenuItem 壁厚计算ToolStripMenuItem;
+        private ToolStripMenuItem 储罐计算ToolStripMenuItem;
+        private ToolStripMenuItem 浮盘ToolStripMenuItem;
+        private ToolStripMenuItem 浮盘整体稳定性ToolStripMenuItem;
+        private ToolStripMenuItem 浮舱截面的承载能力ToolStripMenuItem;
+        private ToolStripMenuItem 单盘支腿计算ToolStripMenuItem;
+        private ToolStripMenuItem 抗震ToolStripMenuItem;
+        private ToolStripMenuItem 锚固系数ToolStripMenuItem;
+        private ToolStripMenuItem 螺栓座ToolStripMenuItem;
+        private ToolStripMenuItem 储罐螺栓座计算ToolStripMenuItem;
+        private ToolStripMenuItem 输出ToolStripMenuItem;
+        private ToolStripMenuItem 参数文件ToolStripMenuItem;
+        private ToolStripMenuItem 读入底板排版ToolStripMenuItem;
+        private ToolStripMenuItem 计算书数据ToolStripMenuItem;
+        private DataGridView dataGridView1;
+        private DataGridView dataGridView2;
+        private TextBox textBox1;
+
+        // 通气孔的三项校核结果
+        private bool m_bTongQiKongHeight;
+        private bool m_bTongQiKongDistance;
+        private bool m_bTongQiKongArea;
 
         public Form01()
         {
@@ -439,6 +468,270 @@ namespace WindowsApplication3
             m_data = new list_data(System.IO.Path.GetDirectoryName(typeof(Form01).Assembly.Location));
             m_data.Init();
             this.InitializeComponent();
+            AddColumns(dataGridView1, new string[] { "PatitionName", "带号", "MatName", "材料", "Width", "带宽", "WidthUsed", "计算带宽",
+                "C1", "负偏差", "DesignPermitStress", "设计许用应力", "NormalTepPermitStress", "常温许用应力", "t1", "设计厚度", "t2", "试水厚度",
+                "t3", "设计外压厚度", "t", "厚度", "effective_t", "有效厚度", "DangliangHeight", "当量高度", "Weight", "重量" });
+            AddColumns(dataGridView2, new string[] { "Name", "编号", "PosOfDai", "所在的带", "OffOfDai", "相对所在带的距离", "Position", "距罐底板上表面的距离",
+                "Type", "角钢规格", "ts", "安装位置罐壁板名义厚度", "L1", "上侧未加强罐壁高度", "L2", "下侧未加强罐壁高度", "Q", "载荷",
+                "Irm", "最小惯性矩", "Iact", "实际惯性矩", "Arm", "最小截面积", "Aact", "实际截面积" });
+            this.RefreshData();
+        }
+
+        private static void AddColumns(DataGridView grid, string[] columns)
+        {
+            grid.AutoGenerateColumns = false;
+            for (int i = 0; i < columns.Length; i += 2)
+            {
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                column.DataPropertyName = columns[i];
+                column.HeaderText = columns[i + 1];
+                grid.Columns.Add(column);
+            }
+        }
+
+        /// <summary>
+        /// 读入设计文件; 文件不能解析时返回错误说明。
+        /// </summary>
+        public string OpenDesign(string file)
+        {
+            string err = "";
+            try
+            {
+                m_data.readxml(file);
+            }
+            catch (Exception ex)
+            {
+                err = "打开文件失败: " + ex.Message;
+            }
+            this.RefreshData();
+            return err;
+        }
+
+        public bool SaveDesign(string file)
+        {
+            return m_data.writexml(file);
+        }
+
+        /// <summary>
+        /// 壁厚计算: 许用应力和各带的计算厚度, 再按计算厚度取各带的厚度。
+        /// </summary>
+        public void ComputeThickness()
+        {
+            m_data.SetXuYong();
+            m_data.ComputeT();
+            this.RefreshData();
+        }
+
+        /// <summary>
+        /// 储罐计算: 总体计算, 然后是顶板排版、通气孔、地脚螺栓、局部力系和盘梯。返回错误说明。
+        /// </summary>
+        public string ComputeTank()
+        {
+            string err = "";
+            if (m_data.AutoComputeVars(ref err))
+            {
+                switch (m_data.m_DingType)
+                {
+                    case 0:
+                        m_data.GongDingban();
+                        break;
+                    case 1:
+                        m_data.GetThickDingbi();
+                        m_data.ZhuiDingban();
+                        break;
+                    case 2:
+                        m_data.CalJianJu();
+                        break;
+                }
+                m_data.ComputeTongQiKongArea();
+                m_bTongQiKongHeight = m_data.CheckTongQiKongHeight();
+                m_bTongQiKongDistance = m_data.CheckTongQiKongDistance();
+                m_bTongQiKongArea = m_data.CheckTongQiKongArea();
+                m_data.ComputeLuoShuanNum();
+                m_data.ComputeLuoShuanRealYingli();
+                m_data.JuShengLiPanDing();
+
+                // 盘梯: 拱顶的曲率半径、顶板厚度、罐内半径和包边角钢高度 (mm)
+                CPanTi panti = m_data.m_PanTi;
+                double Q = m_data.m_qulv * 1000, t = m_data.m_thickofding, r = m_data.m_D * 500;
+                panti.Cal_h(Q, t, r, m_data.m_Hb * 1000);
+                panti.Cal_h1(Q, t, r);
+                panti.Cal_I1();
+                panti.Cal_I2();
+                panti.Cal_I3();
+                panti.Cal_O1();
+                panti.Cal_O2();
+                panti.Cal_O3();
+                panti.CalAlfa3();
+                panti.CalAlfa2();
+                panti.Caln_No();
+                panti.Caln_down();
+                panti.Caln_up();
+                panti.CalAn();
+                panti.CalTouYing();
+            }
+            this.RefreshData();
+            return err;
+        }
+
+        /// <summary>
+        /// 刷新各带壁板、加强圈和计算结果的显示。
+        /// </summary>
+        public void RefreshData()
+        {
+            System.Collections.Generic.List<Patition_data> courses = new System.Collections.Generic.List<Patition_data>();
+            for (int i = 0; i < m_data.m_NumPatition; i++)
+            {
+                Patition_data row = new Patition_data(m_data.myAL[i]);
+                row.effective_t = m_data.myAL[i].m_t - m_data.myAL[i].m_C1 - m_data.m_C2;
+                row.WidthUsed = m_data.myAL[i].m_width;
+                courses.Add(row);
+            }
+            dataGridView1.DataSource = courses;
+            System.Collections.Generic.List<JiaQiangQuan> rings = new System.Collections.Generic.List<JiaQiangQuan>();
+            for (int i = 0; i < m_data.m_NumJQQ; i++)
+                rings.Add(new JiaQiangQuan(m_data.myJQQ[i]));
+            dataGridView2.DataSource = rings;
+
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.AppendLine("罐类型: " + m_data.m_type);
+            sb.AppendLine("顶板计算厚度: " + m_data.m_CalThickofDing);
+            sb.AppendLine("锚固罐顶板计算厚度: " + m_data.m_CalThickofDingMaogu);
+            if (m_data.m_type == "外浮顶")
+            {
+                sb.AppendLine("抗风圈所需截面模量: " + m_data.m_Wz);
+                sb.AppendLine("抗风圈实际截面模量: " + m_data.m_KangFengQuanData.Za + ", " + m_data.m_KangFengQuanData.Zb + ", " + m_data.m_KangFengQuanData.Zc);
+            }
+            for (int i = 0; i < 8; i++)
+                sb.AppendLine("判定" + (i + 1) + ": " + m_data.m_LuoShuanPanDing[i]);
+            sb.AppendLine("计算螺栓个数: " + m_data.m_LuoShuanNumCompute);
+            sb.AppendLine("螺栓数量: " + m_data.m_nLuoShuanNum);
+            sb.AppendLine("螺栓实际应力: " + m_data.m_LuoShuanRealYingli);
+            sb.AppendLine("顶板排版 R1: " + m_data.m_R1 + "  L1a: " + m_data.m_L1a + "  L1b: " + m_data.m_L1b + "  Y: " + m_data.m_Y);
+            sb.AppendLine("顶板排版 R2: " + m_data.m_R2 + "  L2a: " + m_data.m_L2a + "  L2b: " + m_data.m_L2b + "  锥顶板长度: " + m_data.m_zhuibanLength);
+            sb.AppendLine("通气孔总通气面积: " + m_data.m_TongQiKongArea + "  通气孔间距: " + m_data.m_TongQiKongDistance);
+            sb.AppendLine("通气孔高度校核: " + (m_bTongQiKongHeight ? "满足" : "不满足"));
+            sb.AppendLine("通气孔间距校核: " + (m_bTongQiKongDistance ? "满足" : "不满足"));
+            sb.AppendLine("通气孔面积校核: " + (m_bTongQiKongArea ? "满足" : "不满足"));
+            sb.AppendLine("局部力系计算结果: " + (m_data.m_JuShengLiResult ? "满足" : "不满足"));
+            CPanTi panti = m_data.m_PanTi;
+            sb.AppendLine("拱顶高度: " + panti.m_h + "  平台上表面至罐壁包边角钢顶面的高度: " + panti.m_h1);
+            sb.AppendLine("内侧板展开长度: " + panti.m_I1 + ", " + panti.m_I2 + ", " + panti.m_I3);
+            sb.AppendLine("外侧板展开长度: " + panti.m_O1 + ", " + panti.m_O2 + ", " + panti.m_O3);
+            sb.AppendLine("三角架个数: " + panti.m_n_No + ", " + panti.m_n_down + ", " + panti.m_n_up);
+            sb.AppendLine("中间平台包角: " + panti.m_Alfa1 + "  下盘梯包角: " + panti.m_Alfa3 + "  盘梯包角: " + panti.m_Alfa2 + "  盘梯包角之和: " + panti.m_Alfa);
+            sb.AppendLine("内侧板水平投影长: " + panti.m_L1 + "  外侧板水平投影长: " + panti.m_L2);
+            sb.AppendLine("罐顶重量: " + m_data.m_MassTop);
+            sb.AppendLine("罐壁重量: " + m_data.m_MassShell);
+            sb.AppendLine("罐底重量: " + m_data.m_MassBottom);
+            sb.AppendLine("储罐有效重量: " + m_data.m_WG);
+            textBox1.Text = sb.ToString();
+        }
+
+        /// <summary>
+        /// 输出参数文件 para.ini, 返回文件的位置。
+        /// </summary>
+        public string ExportParameters()
+        {
+            m_data.ExportToIni();
+            m_data.ExportToAutoGDB();
+            return System.IO.Path.Combine(Application.StartupPath, "para.ini");
+        }
+
+        /// <summary>
+        /// 从 para.ini 读入底板排版的结果。
+        /// </summary>
+        public string ImportBottom()
+        {
+            m_data.ImportFromIni();
+            this.RefreshData();
+            return System.IO.Path.Combine(Application.StartupPath, "para.ini");
+        }
+
+        /// <summary>
+        /// 输出计算书数据 report.ini, 返回文件的位置。
+        /// </summary>
+        public string ExportReport()
+        {
+            m_data.ExportToIni4Report();
+            return System.IO.Path.Combine(Application.StartupPath, "report.ini");
+        }
+
+        private void 打开ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "设计文件(*.xml)|*.xml|所有文件(*.*)|*.*";
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            string err = this.OpenDesign(dialog.FileName);
+            if (err != "")
+                MessageBox.Show(err);
+        }
+
+        private void 保存ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "设计文件(*.xml)|*.xml|所有文件(*.*)|*.*";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                this.SaveDesign(dialog.FileName);
+        }
+
+        private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void 壁厚计算ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.ComputeThickness();
+        }
+
+        private void 储罐计算ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string err = this.ComputeTank();
+            if (err != "")
+                MessageBox.Show(err);
+        }
+
+        private void 浮盘整体稳定性ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Form32().ShowDialog(this);
+        }
+
+        private void 浮舱截面的承载能力ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Form36().ShowDialog(this);
+        }
+
+        private void 单盘支腿计算ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Form37().ShowDialog(this);
+        }
+
+        private void 锚固系数ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Form46().ShowDialog(this);
+        }
+
+        private void 储罐螺栓座计算ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Form49().ShowDialog(this);
+            this.RefreshData();
+        }
+
+        private void 参数文件ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("已写入 " + this.ExportParameters());
+        }
+
+        private void 读入底板排版ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("已读入 " + this.ImportBottom());
+        }
+
+        private void 计算书数据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("已写入 " + this.ExportReport());
         }
 
         protected override void Dispose(bool disposing)
@@ -452,12 +745,181 @@ namespace WindowsApplication3
 
         private void InitializeComponent()
         {
+            this.menuStrip1 = new MenuStrip();
+            this.文件ToolStripMenuItem = new ToolStripMenuItem();
+            this.打开ToolStripMenuItem = new ToolStripMenuItem();
+            this.保存ToolStripMenuItem = new ToolStripMenuItem();
+            this.退出ToolStripMenuItem = new ToolStripMenuItem();
+            this.计算ToolStripMenuItem = new ToolStripMenuItem();
+            this.壁厚计算ToolStripMenuItem = new ToolStripMenuItem();
+            this.储罐计算ToolStripMenuItem = new ToolStripMenuItem();
+            this.浮盘ToolStripMenuItem = new ToolStripMenuItem();
+            this.浮盘整体稳定性ToolStripMenuItem = new ToolStripMenuItem();
+            this.浮舱截面的承载能力ToolStripMenuItem = new ToolStripMenuItem();
+            this.单盘支腿计算ToolStripMenuItem = new ToolStripMenuItem();
+            this.抗震ToolStripMenuItem = new ToolStripMenuItem();
+            this.锚固系数ToolStripMenuItem = new ToolStripMenuItem();
+            this.螺栓座ToolStripMenuItem = new ToolStripMenuItem();
+            this.储罐螺栓座计算ToolStripMenuItem = new ToolStripMenuItem();
+            this.输出ToolStripMenuItem = new ToolStripMenuItem();
+            this.参数文件ToolStripMenuItem = new ToolStripMenuItem();
+            this.读入底板排版ToolStripMenuItem = new ToolStripMenuItem();
+            this.计算书数据ToolStripMenuItem = new ToolStripMenuItem();
+            this.dataGridView1 = new DataGridView();
+            this.dataGridView2 = new DataGridView();
+            this.textBox1 = new TextBox();
+            this.menuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).BeginInit();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(800, 560);
+            //
+            // menuStrip1
+            //
+            this.menuStrip1.Items.AddRange(new ToolStripItem[] {
+            this.文件ToolStripMenuItem,
+            this.计算ToolStripMenuItem,
+            this.浮盘ToolStripMenuItem,
+            this.抗震ToolStripMenuItem,
+            this.螺栓座ToolStripMenuItem,
+            this.输出ToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(900, 24);
+            this.menuStrip1.TabIndex = 0;
+            //
+            // 文件ToolStripMenuItem
+            //
+            this.文件ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.打开ToolStripMenuItem,
+            this.保存ToolStripMenuItem,
+            this.退出ToolStripMenuItem});
+            this.文件ToolStripMenuItem.Name = "文件ToolStripMenuItem";
+            this.文件ToolStripMenuItem.Text = "文件";
+            this.打开ToolStripMenuItem.Name = "打开ToolStripMenuItem";
+            this.打开ToolStripMenuItem.Text = "打开";
+            this.打开ToolStripMenuItem.Click += new EventHandler(this.打开ToolStripMenuItem_Click);
+            this.保存ToolStripMenuItem.Name = "保存ToolStripMenuItem";
+            this.保存ToolStripMenuItem.Text = "保存";
+            this.保存ToolStripMenuItem.Click += new EventHandler(this.保存ToolStripMenuItem_Click);
+            this.退出ToolStripMenuItem.Name = "退出ToolStripMenuItem";
+            this.退出ToolStripMenuItem.Text = "退出";
+            this.退出ToolStripMenuItem.Click += new EventHandler(this.退出ToolStripMenuItem_Click);
+            //
+            // 计算ToolStripMenuItem
+            //
+            this.计算ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.壁厚计算ToolStripMenuItem,
+            this.储罐计算ToolStripMenuItem});
+            this.计算ToolStripMenuItem.Name = "计算ToolStripMenuItem";
+            this.计算ToolStripMenuItem.Text = "计算";
+            this.壁厚计算ToolStripMenuItem.Name = "壁厚计算ToolStripMenuItem";
+            this.壁厚计算ToolStripMenuItem.Text = "壁厚计算";
+            this.壁厚计算ToolStripMenuItem.Click += new EventHandler(this.壁厚计算ToolStripMenuItem_Click);
+            this.储罐计算ToolStripMenuItem.Name = "储罐计算ToolStripMenuItem";
+            this.储罐计算ToolStripMenuItem.Text = "储罐计算";
+            this.储罐计算ToolStripMenuItem.Click += new EventHandler(this.储罐计算ToolStripMenuItem_Click);
+            //
+            // 浮盘ToolStripMenuItem
+            //
+            this.浮盘ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.浮盘整体稳定性ToolStripMenuItem,
+            this.浮舱截面的承载能力ToolStripMenuItem,
+            this.单盘支腿计算ToolStripMenuItem});
+            this.浮盘ToolStripMenuItem.Name = "浮盘ToolStripMenuItem";
+            this.浮盘ToolStripMenuItem.Text = "浮盘";
+            this.浮盘整体稳定性ToolStripMenuItem.Name = "浮盘整体稳定性ToolStripMenuItem";
+            this.浮盘整体稳定性ToolStripMenuItem.Text = "浮盘整体稳定性";
+            this.浮盘整体稳定性ToolStripMenuItem.Click += new EventHandler(this.浮盘整体稳定性ToolStripMenuItem_Click);
+            this.浮舱截面的承载能力ToolStripMenuItem.Name = "浮舱截面的承载能力ToolStripMenuItem";
+            this.浮舱截面的承载能力ToolStripMenuItem.Text = "浮舱截面的承载能力";
+            this.浮舱截面的承载能力ToolStripMenuItem.Click += new EventHandler(this.浮舱截面的承载能力ToolStripMenuItem_Click);
+            this.单盘支腿计算ToolStripMenuItem.Name = "单盘支腿计算ToolStripMenuItem";
+            this.单盘支腿计算ToolStripMenuItem.Text = "单盘支腿计算";
+            this.单盘支腿计算ToolStripMenuItem.Click += new EventHandler(this.单盘支腿计算ToolStripMenuItem_Click);
+            //
+            // 抗震ToolStripMenuItem
+            //
+            this.抗震ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.锚固系数ToolStripMenuItem});
+            this.抗震ToolStripMenuItem.Name = "抗震ToolStripMenuItem";
+            this.抗震ToolStripMenuItem.Text = "抗震";
+            this.锚固系数ToolStripMenuItem.Name = "锚固系数ToolStripMenuItem";
+            this.锚固系数ToolStripMenuItem.Text = "锚固系数";
+            this.锚固系数ToolStripMenuItem.Click += new EventHandler(this.锚固系数ToolStripMenuItem_Click);
+            //
+            // 螺栓座ToolStripMenuItem
+            //
+            this.螺栓座ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.储罐螺栓座计算ToolStripMenuItem});
+            this.螺栓座ToolStripMenuItem.Name = "螺栓座ToolStripMenuItem";
+            this.螺栓座ToolStripMenuItem.Text = "螺栓座";
+            this.储罐螺栓座计算ToolStripMenuItem.Name = "储罐螺栓座计算ToolStripMenuItem";
+            this.储罐螺栓座计算ToolStripMenuItem.Text = "储罐螺栓座计算";
+            this.储罐螺栓座计算ToolStripMenuItem.Click += new EventHandler(this.储罐螺栓座计算ToolStripMenuItem_Click);
+            //
+            // 输出ToolStripMenuItem
+            //
+            this.输出ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.参数文件ToolStripMenuItem,
+            this.读入底板排版ToolStripMenuItem,
+            this.计算书数据ToolStripMenuItem});
+            this.输出ToolStripMenuItem.Name = "输出ToolStripMenuItem";
+            this.输出ToolStripMenuItem.Text = "输出";
+            this.参数文件ToolStripMenuItem.Name = "参数文件ToolStripMenuItem";
+            this.参数文件ToolStripMenuItem.Text = "参数文件";
+            this.参数文件ToolStripMenuItem.Click += new EventHandler(this.参数文件ToolStripMenuItem_Click);
+            this.读入底板排版ToolStripMenuItem.Name = "读入底板排版ToolStripMenuItem";
+            this.读入底板排版ToolStripMenuItem.Text = "读入底板排版";
+            this.读入底板排版ToolStripMenuItem.Click += new EventHandler(this.读入底板排版ToolStripMenuItem_Click);
+            this.计算书数据ToolStripMenuItem.Name = "计算书数据ToolStripMenuItem";
+            this.计算书数据ToolStripMenuItem.Text = "计算书数据";
+            this.计算书数据ToolStripMenuItem.Click += new EventHandler(this.计算书数据ToolStripMenuItem_Click);
+            //
+            // dataGridView1: 各带壁板
+            //
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.Dock = DockStyle.Fill;
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.TabIndex = 1;
+            //
+            // dataGridView2: 加强圈
+            //
+            this.dataGridView2.AllowUserToAddRows = false;
+            this.dataGridView2.Dock = DockStyle.Bottom;
+            this.dataGridView2.Name = "dataGridView2";
+            this.dataGridView2.ReadOnly = true;
+            this.dataGridView2.Size = new System.Drawing.Size(560, 150);
+            this.dataGridView2.TabIndex = 2;
+            //
+            // textBox1: 计算结果
+            //
+            this.textBox1.Dock = DockStyle.Right;
+            this.textBox1.Multiline = true;
+            this.textBox1.Name = "textBox1";
+            this.textBox1.ReadOnly = true;
+            this.textBox1.ScrollBars = ScrollBars.Both;
+            this.textBox1.Size = new System.Drawing.Size(340, 536);
+            this.textBox1.TabIndex = 3;
+            this.textBox1.WordWrap = false;
+            //
+            // Form01
+            //
+            this.ClientSize = new System.Drawing.Size(900, 560);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.dataGridView2);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form01";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "立式圆筒形钢制焊接储罐设计计算";
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
