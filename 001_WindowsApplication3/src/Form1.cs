@@ -453,6 +453,7 @@ namespace WindowsApplication3
         private ToolStripMenuItem 参数文件ToolStripMenuItem;
         private ToolStripMenuItem 读入底板排版ToolStripMenuItem;
         private ToolStripMenuItem 计算书数据ToolStripMenuItem;
+        private ToolStripMenuItem 图纸ToolStripMenuItem;
         private DataGridView dataGridView1;
         private DataGridView dataGridView2;
         private TextBox textBox1;
@@ -461,6 +462,9 @@ namespace WindowsApplication3
         private bool m_bTongQiKongHeight;
         private bool m_bTongQiKongDistance;
         private bool m_bTongQiKongArea;
+
+        // 当前的储罐图纸
+        private 自定义实体.大储图纸 m_tuzhi;
 
         public Form01()
         {
@@ -657,6 +661,101 @@ namespace WindowsApplication3
             return System.IO.Path.Combine(Application.StartupPath, "report.ini");
         }
 
+        /// <summary>
+        /// 按当前设计生成储罐的五张图纸, 各在自己的窗口中; 先关闭上一次的图纸。
+        /// </summary>
+        public 自定义实体.大储图纸 MakeDrawings()
+        {
+            if (m_tuzhi != null)
+                m_tuzhi.CloseForm();
+            自定义实体.大储图纸 tuzhi = new 自定义实体.大储图纸();
+            tuzhi.DataDB = this.LoadSections();
+            tuzhi.罐内直径 = m_data.m_D * 1000;
+            tuzhi.TH = m_data.m_thickofding;
+            tuzhi.曲率半径 = m_data.m_qulv * 1000;
+
+            // 分带: "带宽;厚度;材料;规格" (mm)
+            System.Collections.Generic.List<string> courses = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < m_data.m_NumPatition; i++)
+                courses.Add(m_data.myAL[i].m_width * 1000 + ";" + m_data.myAL[i].m_t + ";" + m_data.myAL[i].m_mat + ";");
+            tuzhi.罐壁.分带.AddRange(courses);
+            tuzhi.罐壁.环焊缝宽度 = m_data.m_dWidthHuanHanfeng * 1000;
+            tuzhi.罐壁.包边角钢 = new 自定义实体.FDInfo { Content = "0;0;" + m_data.m_MatTop + ";" + m_data.m_baobianjiaogang };
+            if (m_data.m_NumJQQ > 0)
+            {
+                string[] heights = new string[m_data.m_NumJQQ];
+                for (int i = 0; i < m_data.m_NumJQQ; i++)
+                    heights[i] = (m_data.myJQQ[i].m_pos * 1000).ToString();
+                tuzhi.罐壁.加强圈形式 = m_data.myJQQ[0].m_sJQQJiaoGangType;
+                tuzhi.罐壁.加强圈材料 = m_data.m_MatJiaQiangQuan;
+                tuzhi.罐壁.加强圈距地 = string.Join(",", heights);
+            }
+
+            tuzhi.罐顶.顶形式 = m_data.m_DingType == 1 ? "锥顶" : "拱顶";
+            if (m_data.m_DingType == 2)
+            {
+                tuzhi.罐顶.肋间距 = m_data.m_DaiLeiQiuQiao.m_L1;
+                tuzhi.罐顶.肋高 = m_data.m_DaiLeiQiuQiao.m_h1;
+            }
+            tuzhi.罐顶.瓜皮板个数 = m_data.m_NumDingban;
+            tuzhi.罐顶.搭接量 = m_data.m_dajie_big;
+            tuzhi.罐顶.顶板材料 = m_data.m_MatTop;
+
+            tuzhi.罐底.罐底外直径 = m_data.m_bottom_edge_dia;
+            tuzhi.罐底.中幅板.长度 = m_data.m_lengthofZhongFuBan;
+            tuzhi.罐底.中幅板.宽度 = m_data.m_widthofZhongFuBan;
+            tuzhi.罐底.中幅板.厚度 = m_data.m_thickofbottom;
+            tuzhi.罐底.中幅板.材料 = m_data.m_sMatofbottomCenter;
+            tuzhi.罐底.边缘板.厚度 = m_data.m_thickofbottomEdge;
+            tuzhi.罐底.边缘板.数量 = m_data.m_bottom_edge_number;
+            tuzhi.罐底.边缘板.材料 = m_data.m_sMatofbottomEdge;
+            tuzhi.罐底.中幅板自身搭接宽度 = m_data.m_dJoinBoard;
+            tuzhi.罐底.中幅板与边缘板搭接宽度 = m_data.m_dJoinEdge;
+
+            tuzhi.装配图.分带.AddRange(courses);
+            tuzhi.装配图.盘梯端部至壁内表面 = m_data.m_PanTi.m_l;
+
+            tuzhi.盘梯.罐壁总高 = m_data.m_H * 1000;
+            tuzhi.盘梯.第一带壁厚 = m_data.myAL[0].m_t;
+            tuzhi.盘梯.最顶层壁厚 = m_data.myAL[m_data.m_NumPatition - 1].m_t;
+            tuzhi.盘梯.盘梯宽度 = m_data.m_PanTi.m_PantiWidth;
+            tuzhi.盘梯.盘梯与罐壁的距离 = m_data.m_PanTi.m_PantiToBi_Dis;
+            tuzhi.盘梯.端部至壁内表面 = m_data.m_PanTi.m_l;
+
+            自定义实体.OPClass[] sheets = { tuzhi.罐壁, tuzhi.罐顶, tuzhi.罐底, tuzhi.装配图, tuzhi.盘梯 };
+            string[] names = { "大储罐壁", "大储罐顶", "大储罐底", "大储装配", "大储盘梯" };
+            for (int i = 0; i < sheets.Length; i++)
+            {
+                sheets[i].窗体 = new Form50(names[i]);
+                sheets[i].LoadDoc("\\Data\\图纸\\" + names[i] + ".vdcl");
+            }
+            tuzhi.Update();
+            foreach (自定义实体.OPClass sheet in sheets)
+                sheet.窗体.Show(this);
+            m_tuzhi = tuzhi;
+            return tuzhi;
+        }
+
+        /// <summary>
+        /// 从 50341.mdb 读入工字钢和角钢的截面积。
+        /// </summary>
+        private 数据结构.DBDataDataSet LoadSections()
+        {
+            数据结构.DBDataDataSet db = new 数据结构.DBDataDataSet();
+            System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + m_data.m_sysPath + "\\50341.MDB");
+            try
+            {
+                connection.Open();
+                new System.Data.OleDb.OleDbDataAdapter(new System.Data.OleDb.OleDbCommand("SELECT 规格, 截面积 FROM 工字钢", connection)).Fill(db.工字钢);
+                new System.Data.OleDb.OleDbDataAdapter(new System.Data.OleDb.OleDbCommand("SELECT 规格, 截面积 FROM 角钢", connection)).Fill(db.角钢);
+            }
+            finally
+            {
+                connection.Close();
+            }
+            return db;
+        }
+
         private void 打开ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFileDialog dialog = new OpenFileDialog();
@@ -734,6 +833,17 @@ namespace WindowsApplication3
             MessageBox.Show("已写入 " + this.ExportReport());
         }
 
+        private void 图纸ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.MakeDrawings();
+        }
+
+        private void Form01_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (m_tuzhi != null)
+                m_tuzhi.CloseForm();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
@@ -765,6 +875,7 @@ namespace WindowsApplication3
             this.参数文件ToolStripMenuItem = new ToolStripMenuItem();
             this.读入底板排版ToolStripMenuItem = new ToolStripMenuItem();
             this.计算书数据ToolStripMenuItem = new ToolStripMenuItem();
+            this.图纸ToolStripMenuItem = new ToolStripMenuItem();
             this.dataGridView1 = new DataGridView();
             this.dataGridView2 = new DataGridView();
             this.textBox1 = new TextBox();
@@ -781,7 +892,8 @@ namespace WindowsApplication3
             this.浮盘ToolStripMenuItem,
             this.抗震ToolStripMenuItem,
             this.螺栓座ToolStripMenuItem,
-            this.输出ToolStripMenuItem});
+            this.输出ToolStripMenuItem,
+            this.图纸ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(900, 24);
@@ -875,6 +987,12 @@ namespace WindowsApplication3
             this.计算书数据ToolStripMenuItem.Text = "计算书数据";
             this.计算书数据ToolStripMenuItem.Click += new EventHandler(this.计算书数据ToolStripMenuItem_Click);
             //
+            // 图纸ToolStripMenuItem
+            //
+            this.图纸ToolStripMenuItem.Name = "图纸ToolStripMenuItem";
+            this.图纸ToolStripMenuItem.Text = "图纸";
+            this.图纸ToolStripMenuItem.Click += new EventHandler(this.图纸ToolStripMenuItem_Click);
+            //
             // dataGridView1: 各带壁板
             //
             this.dataGridView1.AllowUserToAddRows = false;
@@ -914,6 +1032,7 @@ namespace WindowsApplication3
             this.Name = "Form01";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "立式圆筒形钢制焊接储罐设计计算";
+            this.FormClosing += new FormClosingEventHandler(this.Form01_FormClosing);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
