@@ -62,7 +62,7 @@ namespace WindowsApplication3.Tests
         }
 
         [Fact]
-        public void TheCurbAngleAreaReachesTheShellWeight()
+        public void TheAngleAndIBeamAreasReachTheShellAndRoofWeights()
         {
             using (Form01 form = new Form01())
             {
@@ -78,6 +78,12 @@ namespace WindowsApplication3.Tests
                 // ∠63×63×6 is 728.8 mm² in 50341.mdb's 角钢 table.
                 expected += Math.Round(728.8 * Math.PI * D * 0.00000785);
                 Assert.Equal(expected, tuzhi.罐壁.获取总重);
+
+                // The design holds no rib section: with an I-beam spec the ribs weigh by the area of 工字钢.
+                double roof = tuzhi.罐顶.获取总重;
+                tuzhi.罐顶.肋 = new FDInfo { Content = "0;0;Q235B;I10" };
+                tuzhi.Update();
+                Assert.True(tuzhi.罐顶.获取总重 > roof);
                 tuzhi.CloseForm();
             }
         }
