@@ -22,9 +22,7 @@ namespace WindowsApplication3
             }
             else
             {
-                int end = start + 1;
-                while (end < lines.Count && !lines[end].TrimStart().StartsWith("["))
-                    end++;
+                int end = SectionEnd(lines, start);
                 int at = FindKey(lines, start, end, key);
                 if (at >= 0)
                     lines[at] = key + "=" + val;
@@ -45,10 +43,7 @@ namespace WindowsApplication3
                 int start = FindSection(lines, section);
                 if (start >= 0)
                 {
-                    int end = start + 1;
-                    while (end < lines.Count && !lines[end].TrimStart().StartsWith("["))
-                        end++;
-                    int at = FindKey(lines, start, end, key);
+                    int at = FindKey(lines, start, SectionEnd(lines, start), key);
                     if (at >= 0)
                         value = lines[at].Substring(lines[at].IndexOf('=') + 1).Trim();
                 }
@@ -71,6 +66,15 @@ namespace WindowsApplication3
                 if (lines[i].Trim() == "[" + section + "]")
                     return i;
             return -1;
+        }
+
+        // 节的结束位置: 下一节的标题行, 或文件末尾
+        static int SectionEnd(List<string> lines, int start)
+        {
+            int end = start + 1;
+            while (end < lines.Count && !lines[end].TrimStart().StartsWith("["))
+                end++;
+            return end;
         }
 
         static int FindKey(List<string> lines, int start, int end, string key)
