@@ -494,11 +494,14 @@ namespace WindowsApplication3
         }
 
         /// <summary>
-        /// 读入设计文件; 文件不能解析时返回错误说明。
+        /// 读入设计文件到一个如启动时新建的模型中, 上一个设计及其计算结果不再保留; 文件不能解析时返回错误说明。
         /// </summary>
         public string OpenDesign(string file)
         {
             string err = "";
+            m_data = new list_data(m_data.m_sysPath);
+            m_data.Init();
+            m_bTongQiKongHeight = m_bTongQiKongDistance = m_bTongQiKongArea = false;
             try
             {
                 m_data.readxml(file);
@@ -534,18 +537,23 @@ namespace WindowsApplication3
             string err = "";
             if (m_data.AutoComputeVars(ref err))
             {
-                switch (m_data.m_DingType)
+                // 外浮顶罐没有固定顶: 不排顶板, 盘梯也不算拱顶的高度
+                bool fixedRoof = m_data.m_type != "外浮顶";
+                if (fixedRoof)
                 {
-                    case 0:
-                        m_data.GongDingban();
-                        break;
-                    case 1:
-                        m_data.GetThickDingbi();
-                        m_data.ZhuiDingban();
-                        break;
-                    case 2:
-                        m_data.CalJianJu();
-                        break;
+                    switch (m_data.m_DingType)
+                    {
+                        case 0:
+                            m_data.GongDingban();
+                            break;
+                        case 1:
+                            m_data.GetThickDingbi();
+                            m_data.ZhuiDingban();
+                            break;
+                        case 2:
+                            m_data.CalJianJu();
+                            break;
+                    }
                 }
                 m_data.ComputeTongQiKongArea();
                 m_bTongQiKongHeight = m_data.CheckTongQiKongHeight();
@@ -558,8 +566,11 @@ namespace WindowsApplication3
                 // 盘梯: 拱顶的曲率半径、顶板厚度、罐内半径和包边角钢高度 (mm)
                 CPanTi panti = m_data.m_PanTi;
                 double Q = m_data.m_qulv * 1000, t = m_data.m_thickofding, r = m_data.m_D * 500;
-                panti.Cal_h(Q, t, r, m_data.m_Hb * 1000);
-                panti.Cal_h1(Q, t, r);
+                if (fixedRoof)
+                {
+                    panti.Cal_h(Q, t, r, m_data.m_Hb * 1000);
+                    panti.Cal_h1(Q, t, r);
+                }
                 panti.Cal_I1();
                 panti.Cal_I2();
                 panti.Cal_I3();

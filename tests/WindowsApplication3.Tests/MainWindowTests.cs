@@ -95,6 +95,23 @@ namespace WindowsApplication3.Tests
                 Assert.True(data.myJQQ[0].m_Iact >= data.myJQQ[0].m_Irm);
                 Assert.Equal(data.m_NumJQQ, ((DataGridView)form.Controls.Find("dataGridView2", true)[0]).Rows.Count);
                 Assert.Contains("抗风圈所需截面模量: " + data.m_Wz, Results(form));
+                // D = 21 m is more than twice the dome radius 9.8 m that the file keeps: no roof plates, no roof height
+                Assert.DoesNotContain("NaN", Results(form));
+            }
+        }
+
+        [Fact]
+        public void ADesignOpenedAfterAnotherDesignsCalculationShowsWhatItShowsOpenedFirst()
+        {
+            using (Form01 form = new Form01())
+            {
+                form.OpenDesign(Path.Combine(Designs, "外浮顶.xml"));
+                string results = Results(form), report = File.ReadAllText(form.ExportReport());
+                form.OpenDesign(Path.Combine(Designs, "固定顶.xml"));
+                Assert.Equal("", form.ComputeTank());
+                form.OpenDesign(Path.Combine(Designs, "外浮顶.xml"));
+                Assert.Equal(results, Results(form));
+                Assert.Equal(report, File.ReadAllText(form.ExportReport()));
             }
         }
 
