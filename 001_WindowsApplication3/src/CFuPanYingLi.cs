@@ -757,26 +757,25 @@ namespace WindowsApplication3
             }
             if (type == 1 || type == 3)
             {
-                if (s1 <= 1e-6 || l1 <= 1e-6 || d1 <= 1e-6 || E <= 1e-6 || σ1 <= 1e-6)
+                if (s1 > 1e-6 && l1 > 1e-6 && d1 > 1e-6 && E > 1e-6 && σ1 > 1e-6)
                 {
-                    return;
-                }
-                dσcr1 = Math.Round(760000.0 * t1 * t1 / (d1 * d1), 2);
-                F1s = l1 * s1;
-                I1 = Math.Round(s1 * l1 * l1 * l1 / 3.0, 2);
-                // Inner spacing uses a circle of diameter D2 + 2·l1.
-                a1 = Math.Round(Math.PI * (D2 + 2.0 * l1) / (double)(m), 2);
-                EI1 = Math.Round(E * I1, 0);
-                EI1_r = Math.Round(a1 * a1 * σ1 * (F1s + d1 * t1) / Math.PI / Math.PI, 0);
+                    dσcr1 = Math.Round(760000.0 * t1 * t1 / (d1 * d1), 2);
+                    F1s = l1 * s1;
+                    I1 = Math.Round(s1 * l1 * l1 * l1 / 3.0, 2);
+                    // Inner spacing uses a circle of diameter D2 + 2·l1.
+                    a1 = Math.Round(Math.PI * (D2 + 2.0 * l1) / (double)(m), 2);
+                    EI1 = Math.Round(E * I1, 0);
+                    EI1_r = Math.Round(a1 * a1 * σ1 * (F1s + d1 * t1) / Math.PI / Math.PI, 0);
 
-                if (EI1 >= EI1_r && dσcr1 >= σ1)
-                {
-                    sResultE1 = string.Format("结论：EI1 >= EI1_r 并且 σcr1={0} >= σ1,内侧加强筋校核合格!", dσcr1);
-                    sResult4 = string.Format("结论：内侧边缘板设置加强筋后合格!");
-                }
-                else
-                {
-                    sResultE1 = string.Format("结论：EI1 < EI1_r 或 σcr1={0} < σ1, 内侧加强筋校核不合格!", dσcr1);
+                    if (EI1 >= EI1_r && dσcr1 >= σ1)
+                    {
+                        sResultE1 = string.Format("结论：EI1 >= EI1_r 并且 σcr1={0} >= σ1,内侧加强筋校核合格!", dσcr1);
+                        sResult4 = string.Format("结论：内侧边缘板设置加强筋后合格!");
+                    }
+                    else
+                    {
+                        sResultE1 = string.Format("结论：EI1 < EI1_r 或 σcr1={0} < σ1, 内侧加强筋校核不合格!", dσcr1);
+                    }
                 }
             }
 

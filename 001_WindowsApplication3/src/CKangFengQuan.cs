@@ -102,8 +102,8 @@ namespace WindowsApplication3
                 catch (Exception ex)
                 {
                     Console.WriteLine("错误: 无法建立数据连结。 \n{0}", ex.Message);
-                    // Any failure only writes to the console and returns, so A1 and I1 keep their
-                    // previous values.
+                    // A bad connection string only writes to the console and returns, so A1 and
+                    // I1 keep their previous values; a failed read below throws to the caller.
                     return;
                 }
                 try
@@ -115,7 +115,7 @@ namespace WindowsApplication3
                 catch (Exception ex)
                 {
                     Console.WriteLine("Error: Failed to retrieve the required data from the DataBase.\n{0}", ex.Message);
-                    return;
+                    throw;
                 }
                 finally
                 {
@@ -138,8 +138,8 @@ namespace WindowsApplication3
                 }
         }
         /// <summary>
-        /// Same lookup as GetDBCaoGang1, but for CaoGang2, filling A2 and I3. On failure the
-        /// constructor defaults remain.
+        /// Same lookup as GetDBCaoGang1, but for CaoGang2, filling A2 and I3. With no matching
+        /// row the constructor defaults remain.
         /// </summary>
         public void GetDBCaoGang2()
         {
@@ -169,7 +169,7 @@ namespace WindowsApplication3
             catch (Exception ex)
             {
                 Console.WriteLine("Error: Failed to retrieve the required data from the DataBase.\n{0}", ex.Message);
-                return;
+                throw;
             }
             finally
             {
@@ -218,7 +218,7 @@ namespace WindowsApplication3
             catch (Exception ex)
             {
                 Console.WriteLine("Error: Failed to retrieve the required data from the DataBase.\n{0}", ex.Message);
-                return;
+                throw;
             }
             finally
             {
@@ -265,8 +265,8 @@ namespace WindowsApplication3
         {
             double IFD = T2 * L1 * L1 * L1 / 12;
             // The strip from AA widened by the angle thickness T3. L4 is not read here. With T3 =
-            // 5 this is (176 + 5) * 5.5.
-            double Ibk = (32 * (T1 - C1) + T3) * (T1 - C1) * (T1 - C1) / 12;
+            // 5 the strip is (176 + 5) wide and 5.5 thick.
+            double Ibk = (32 * (T1 - C1) + T3) * (T1 - C1) * (T1 - C1) * (T1 - C1) / 12;
             // Five parts: channel 1 at E1, the L1 plate at L1 / 2, channel 2 at L1 - E2, the angle
             // at L1 + L2 - E3 and the strip at L1 + L2 + T1 / 2.
             double XIN = (A1 * E1 + L1 * T2 * L1 / 2 + A2 * (L1 - E2) + A3 * (L1 + L2 - E3)
@@ -303,7 +303,7 @@ namespace WindowsApplication3
                        +
                        I3 + (XIN - L5 + E2) * (XIN - L5 + E2) * A2;
             this.Ic = Math.Round(I, 0);
-            this.Zc = Math.Round(I / XIN, 0);
+            this.Zc = Math.Round(I / ZZX, 0);
         }
 
         /// <summary>

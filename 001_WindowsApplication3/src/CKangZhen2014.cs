@@ -826,7 +826,7 @@ namespace WindowsApplication3
             }
             else if (m_Tc <= m_tezhenzhouqi)
             {
-                m_alfa = m_alfaMax;
+                m_alfa = m_η2 * m_alfaMax;
             }
             else if (m_Tc <= 5 * m_tezhenzhouqi)
             {
@@ -878,7 +878,7 @@ namespace WindowsApplication3
             }
             else if (t <= m_tezhenzhouqi)
             {
-                alfa = m_alfaMax;
+                alfa = m_η2_tw * m_alfaMax;
             }
             else if (t <= 5 * m_tezhenzhouqi)
             {
@@ -919,7 +919,7 @@ namespace WindowsApplication3
             }
             else if (m_Tc <= m_tezhenzhouqi)
             {
-                m_alfa = m_alfaMax;
+                m_alfa = m_η2 * m_alfaMax;
             }
             else if (m_Tc < 3.5)
             {

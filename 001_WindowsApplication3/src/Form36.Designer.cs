@@ -144,6 +144,7 @@ namespace WindowsApplication3 {
                 Result5.Text = Form01.m_data.m_FuPanYingLi.sResult4.Substring(30);
             } else {
                 Result4.Text = Form01.m_data.m_FuPanYingLi.sResult4;
+                Result5.Text = "";
             }
             if (Form01.m_data.m_FuPanYingLi.σN <= Form01.m_data.m_FuPanYingLi.σcr1 && Form01.m_data.m_FuPanYingLi.σN <= Form01.m_data.m_FuPanYingLi.σcr3) {
                 groupBox5.Visible = false;
@@ -326,13 +327,7 @@ namespace WindowsApplication3 {
                 numberBox42.Visible = true;
                 numberBox44.Visible = true;
             }
-            numberBox25.Text = Form01.m_data.m_FuPanYingLi.E.ToString();
-            numberBox46.Text = Form01.m_data.m_FuPanYingLi.E.ToString();
-            numberBox26.Text = Form01.m_data.m_FuPanYingLi.l1.ToString();
-            numberBox27.Text = Form01.m_data.m_FuPanYingLi.s1.ToString();
-            numberBox28.Text = Form01.m_data.m_FuPanYingLi.d1.ToString();
             numberBox29.Text = Form01.m_data.m_FuPanYingLi.F1s.ToString();
-            numberBox30.Text = Form01.m_data.m_FuPanYingLi.σ1.ToString();
             numberBox31.Text = Form01.m_data.m_FuPanYingLi.I1.ToString();
             numberBox32.Text = Form01.m_data.m_FuPanYingLi.a1.ToString();
             numberBox33.Text = Form01.m_data.m_FuPanYingLi.EI1.ToString();
@@ -341,24 +336,22 @@ namespace WindowsApplication3 {
             numberBox36.Text = Form01.m_data.m_FuPanYingLi.EI3.ToString();
             numberBox37.Text = Form01.m_data.m_FuPanYingLi.a3.ToString();
             numberBox38.Text = Form01.m_data.m_FuPanYingLi.I3.ToString();
-            numberBox39.Text = Form01.m_data.m_FuPanYingLi.σ3.ToString();
             numberBox40.Text = Form01.m_data.m_FuPanYingLi.F3s.ToString();
-            numberBox41.Text = Form01.m_data.m_FuPanYingLi.d3.ToString();
-            numberBox42.Text = Form01.m_data.m_FuPanYingLi.s3.ToString();
             numberBox43.Text = Form01.m_data.m_FuPanYingLi.dσcr1.ToString();
-            numberBox44.Text = Form01.m_data.m_FuPanYingLi.l3.ToString();
             numberBox45.Text = Form01.m_data.m_FuPanYingLi.dσcr3.ToString();
             if (Form01.m_data.m_FuPanYingLi.sResultE1.Length > 40) {
                 label43.Text = Form01.m_data.m_FuPanYingLi.sResultE1.Substring(0, 40);
                 label46.Text = Form01.m_data.m_FuPanYingLi.sResultE1.Substring(40);
             } else {
                 label43.Text = Form01.m_data.m_FuPanYingLi.sResultE1;
+                label46.Text = "";
             }
             if (Form01.m_data.m_FuPanYingLi.sResultE3.Length > 40) {
                 label45.Text = Form01.m_data.m_FuPanYingLi.sResultE3.Substring(0, 40);
                 label47.Text = Form01.m_data.m_FuPanYingLi.sResultE3.Substring(40);
             } else {
                 label45.Text = Form01.m_data.m_FuPanYingLi.sResultE3;
+                label47.Text = "";
             }
         }
         private void Form36_Load(object sender, EventArgs e) {
@@ -375,6 +368,18 @@ namespace WindowsApplication3 {
             Form01.m_data.m_FuPanYingLi.FuPanYingLi3();
             int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
             Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+            // The stiffener inputs are shown here once; UpdateData leaves them as typed, and the
+            // two E boxes copy each other.
+            numberBox25.Text = Form01.m_data.m_FuPanYingLi.E.ToString();
+            numberBox46.Text = Form01.m_data.m_FuPanYingLi.E.ToString();
+            numberBox26.Text = Form01.m_data.m_FuPanYingLi.l1.ToString();
+            numberBox27.Text = Form01.m_data.m_FuPanYingLi.s1.ToString();
+            numberBox28.Text = Form01.m_data.m_FuPanYingLi.d1.ToString();
+            numberBox30.Text = Form01.m_data.m_FuPanYingLi.σ1.ToString();
+            numberBox39.Text = Form01.m_data.m_FuPanYingLi.σ3.ToString();
+            numberBox41.Text = Form01.m_data.m_FuPanYingLi.d3.ToString();
+            numberBox42.Text = Form01.m_data.m_FuPanYingLi.s3.ToString();
+            numberBox44.Text = Form01.m_data.m_FuPanYingLi.l3.ToString();
             UpdateData();
         }
         private void numberBox1_TextChanged(object sender, EventArgs e) {
@@ -435,6 +440,7 @@ namespace WindowsApplication3 {
         private void numberBox25_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.E = Convert.ToDouble(numberBox25.Text);
+                numberBox46.Text = numberBox25.Text;
                 int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
                 Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
                 UpdateData();
@@ -507,6 +513,7 @@ namespace WindowsApplication3 {
         private void numberBox46_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.E = Convert.ToDouble(numberBox46.Text);
+                numberBox25.Text = numberBox46.Text;
                 int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
                 Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
                 UpdateData();

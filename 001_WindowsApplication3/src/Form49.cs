@@ -284,14 +284,15 @@ namespace WindowsApplication3
 
 		/// <summary>
 		/// Changing the rib material looks up its allowable stress and modulus at design
-		/// temperature. The ref arguments write them straight into m_LuoShuanZuoPara before the
-		/// redisplay.
+		/// temperature. The ref arguments write them straight into m_LuoShuanZuoPara, and the rib
+		/// results are recalculated from them before the redisplay.
 		/// </summary>
 		private void comboBox_jinban_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			 //选筋板材料
 			Form01.m_data.m_LuoShuanZuoPara.matJinban = comboBox_jinban.Text;
 			Form01.m_data.CalMatXuYongTanMoByDesign(Form01.m_data.m_LuoShuanZuoPara.matJinban,ref  Form01.m_data.m_LuoShuanZuoPara.JinbanXuYong,ref Form01.m_data.m_LuoShuanZuoPara.JinbanTanMo);
+			Form01.m_data.LuoShuanZuoCal();
 			FillAll();
 		}
 
@@ -530,8 +531,8 @@ namespace WindowsApplication3
 		private void button8_Click(object sender, EventArgs e)
 		{
 			// Opens the chair dimension sketch as a modal dialog; this form waits until it closes.
-			Form49_map f = new Form49_map();
-			f.ShowDialog();
+			using (Form49_map f = new Form49_map())
+				f.ShowDialog();
 			    
 		}
 

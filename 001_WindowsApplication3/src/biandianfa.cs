@@ -91,10 +91,10 @@ namespace WindowsApplication3
             double a = k231(dH, t1, ref first, ref second);
             double ret;
             double f1 = m_D * 6;
-            double f2 = dH * 12 / m_NumPatition;
-            // This is the ring width over sqrt(r·t1), where r = D·6 is the radius in inches and
-            // the width is dH·12/m_NumPatition. Example: D 280, dH 56, 8 rings and t1 1.0 give
-            // 84/41.0 ≈ 2.05.
+            double f2 = m_H * 12 / m_NumPatition;
+            // This is the bottom ring width over sqrt(r·t1), where r = D·6 is the radius in inches
+            // and the width is m_H·12/m_NumPatition. Example: D 280, H 64, 8 rings and t1 1.0 give
+            // 96/41.0 ≈ 2.34.
             double f3 = Math.Round(f2 / Math.Sqrt(f1 * t1), 3);
 
             if (f3 <= 1.375)
@@ -192,8 +192,8 @@ namespace WindowsApplication3
                     c.m_t3 = k3(dH, myAL[i - 2].m_t3, ref c.m_t1, ref c.m_t2);
                     myAL.SetValue(c, i - 1);
                 }
-                // Each ring is taken as 8 ft high, and the height is clamped at zero.
-                dH = dH - 8;
+                // Each ring is taken as m_H/m_NumPatition high, and the height is clamped at zero.
+                dH = dH - m_H / m_NumPatition;
                 if (dH < 0)
                     dH = 0;
             }

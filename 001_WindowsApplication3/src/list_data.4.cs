@@ -362,7 +362,7 @@ namespace WindowsApplication3
             double j2 = t2 * l2 * l2 * l2 / 12;
             double j3 = L3 * t3 * t3 * t3 / 12;
 
-            double zhorder = (a1 * t1 / 2 + a2 * (l2 / 2 + t1) + a3 * (l2 - t3 / 2 + t1 / 2)) / (a1 + a2 + a3);
+            double zhorder = (a1 * t1 / 2 + a2 * (l2 / 2 + t1) + a3 * (l2 - t3 / 2 + t1)) / (a1 + a2 + a3);
 
             double I1 = jt1 + (zhorder - t1 / 2) * (zhorder - t1 / 2) * a1 + j2 + (t1 + l2 / 2 - zhorder) * (t1 + l2 / 2 - zhorder) * a2
                         + j3 + (l2 - t3 / 2 + t1 - zhorder) * (l2 - t3 / 2 + t1 - zhorder) * a3;

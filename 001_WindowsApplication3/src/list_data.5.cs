@@ -21,7 +21,10 @@ namespace WindowsApplication3
             myXmlReader.XmlResolver = null;
 
             // Read returns false at the end of the document. A malformed document throws
-            // XmlException part-way through, and the fields set before that point stay changed.
+            // XmlException part-way through, and the fields set before that point stay changed;
+            // the file is closed either way.
+            try
+            {
             while (myXmlReader.Read())
             {
                 // Only element start tags are dispatched, and attributes are read while the reader
@@ -87,10 +90,9 @@ namespace WindowsApplication3
                         tmp_data.m_thickS = Convert.ToDouble(myXmlReader.GetAttribute("中间加强圈安装位置罐壁板名义厚度"));
                         tmp_data.m_L1 = Convert.ToDouble(myXmlReader.GetAttribute("中间加强圈上侧未加强罐壁高度"));
                         tmp_data.m_L2 = Convert.ToDouble(myXmlReader.GetAttribute("中间加强圈下侧未加强罐壁高度"));
-                        // Only the second character of 编号 is read, so ring numbers map one-to-one
-                        // only from 1 to 9: "A3" goes to slot 2. The name needs at least two
-                        // characters, or Substring throws.
-                        int index = Convert.ToInt32(tmp_data.m_name.Substring(1, 1));
+                        // The ring number is the text between "第" and "个加强圈", as SetJiaQiangQuan
+                        // names the rings: "第12个加强圈" goes to slot 11.
+                        int index = Convert.ToInt32(tmp_data.m_name.Substring(1, tmp_data.m_name.Length - 5));
                         // As with bands, rings are placed by number, and a repeated number
                         // overwrites the earlier ring.
                         myJQQ[index-1] = tmp_data;
@@ -591,7 +593,11 @@ namespace WindowsApplication3
  #endregion
 
             }
-            myXmlReader.Close();
+            }
+            finally
+            {
+                myXmlReader.Close();
+            }
         }
     }
 }

@@ -341,10 +341,12 @@ namespace WindowsApplication3
             catch
             {
                 // The writer is never null here, because it was assigned before the try. Closing
-                // it releases the file handle before false is returned.
+                // it releases the file handle before false is returned, even when the flush fails
+                // again.
                 if (writer != null)
                 {
-                    writer.Flush(); writer.Close();
+                    try { writer.Flush(); } catch { }
+                    try { writer.Close(); } catch { }
                 }
             }
 

@@ -114,9 +114,9 @@ namespace WindowsApplication3
                 // that long.
                 for (int i = 0; i < m_NumJQQ;i++)
                 {
-                    // string.Format uses the current culture, so decimal values may be written
-                    // with a comma separator.
-                    SSecond += string.Format("{0}", myJQQ[i].m_pos*1000);
+                    // Written with a decimal point whatever the culture, so a decimal comma does
+                    // not mix with the list's commas.
+                    SSecond += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}", myJQQ[i].m_pos*1000);
                     if (i < m_NumJQQ - 1)
                     {
                         SSecond += ",";

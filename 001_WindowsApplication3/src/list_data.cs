@@ -913,7 +913,7 @@ namespace WindowsApplication3
 			//
 			if(normalpatition_num==patition_num)
 			{
-				for(int i=1;i<patition_num;i++)
+				for(int i=1;i<=patition_num;i++)
 					myAL[i-1].m_width=Math.Round(Hwidth,3);
 			}
 			else if(lastpatition_num ==normalpatition_num )

@@ -61,6 +61,11 @@ namespace WindowsApplication3.Tests
                 Control box = form.Controls.Find("numberBox26", true)[0];
                 box.Text = "123";
                 Assert.Equal(123, Form01.m_data.m_FuPanYingLi.l1);
+                // a decimal stays as it is typed
+                box.Text = "12.";
+                Assert.Equal("12.", box.Text);
+                box.Text = "12.5";
+                Assert.Equal(12.5, Form01.m_data.m_FuPanYingLi.l1);
             }
         }
     }
