@@ -63,7 +63,10 @@ namespace 自定义实体
                     }
                 }
                 else
+                {
                     document = null;
+                    DocumentChanged();
+                }
             }
         }
         public DBDataDataSet DataDB { get { return dataDB; } set { dataDB = value; } }

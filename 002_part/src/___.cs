@@ -218,9 +218,9 @@ namespace 自定义实体
             line = Common.DrawLine(new gPoint(width * 7.5 / 10, 0), new gPoint(width * 7.5 / 10, height * (row + 1.5)));
             line.PenColor = color3;
             AddFigure(line);
-            // The 单/总 divider starts at height/2, not at the bottom edge, so it stays inside the
-            // split 质量 header cell.
-            line = Common.DrawLine(new gPoint(width * 8 / 10, height /2), new gPoint(width * 8 / 10, height * (row + 1.5)));
+            // The 单/总 divider starts at the split line at 0.75*height, not at the bottom edge, so
+            // it stays above the 质量 (Kg) label in the lower header cell.
+            line = Common.DrawLine(new gPoint(width * 8 / 10, height * 0.75), new gPoint(width * 8 / 10, height * (row + 1.5)));
             line.PenColor = color3;
             AddFigure(line);
             line = Common.DrawLine(new gPoint(width * 8.5 / 10, 0), new gPoint(width * 8.5 / 10, height * (row + 1.5)));

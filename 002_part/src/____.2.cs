@@ -394,15 +394,16 @@ namespace 自定义实体
                 // Degrees become negative radians, so a positive angle turns clockwise. For
                 // example, 30° gives -0.5236 rad.
                 double ang = pt_a / 180d * Math.PI * -1;
+                double turn = ang - insert.Rotation;
                 insert.Rotation = ang;
-                // The four labels are turned by the same angle about the block's insertion point,
-                // so they follow the ladder.
+                // The four labels are turned by the change of angle about the block's insertion
+                // point, so they follow the ladder however often this runs.
                 vdSelection sel = new vdSelection("ww");
                 sel.AddItem(mt1, false);
                 sel.AddItem(mt2, false);
                 sel.AddItem(mt3, false);
                 sel.AddItem(mt4, false);
-                document.CommandAction.CmdRotate(sel, insert.InsertionPoint, ang);
+                document.CommandAction.CmdRotate(sel, insert.InsertionPoint, turn);
             }
         }
 

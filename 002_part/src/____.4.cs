@@ -405,11 +405,11 @@ namespace 自定义实体
                 {
                     _hfh1 = true;
                 }
-                if (_f2.Thickness >= 6.0 && _f2.Thickness < 12.0)
+                if (_f2.Thickness >= 6.0 && _f2.Thickness <= 12.0)
                 {
                     _hfh2 = true;
                 }
-                if (_f2.Thickness >= 12.0)
+                if (_f2.Thickness > 12.0)
                 {
                     _hfh3 = true;
                 }

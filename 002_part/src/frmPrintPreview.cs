@@ -237,8 +237,6 @@ namespace 自定义实体
 			{
 				mprinter.LandScape = this.radioLand.Checked;
 
-                mprinter.CenterDrawingToPaper();
-
                 VectorDraw.Professional.vdObjects.MARGINS _mr = new VectorDraw.Professional.vdObjects.MARGINS();
                 _mr.Top = 10;
                 _mr.Bottom = 10;
@@ -260,8 +258,10 @@ namespace 自定义实体
 				}
 				this.Update();
 				mprinter.OutInBlackWhite=true;
-				// Scale to fit runs last so it uses the orientation, margins and paper set above.
+				// Scale to fit and centring run last so they use the orientation, margins and paper
+				// set above.
 				mprinter.PrintScaleToFit();
+				mprinter.CenterDrawingToPaper();
 
 			}
 		}
@@ -270,7 +270,10 @@ namespace 自定义实体
 		{
 			if (mprinter != null)
 			{
+				System.Drawing.Image old = picPreview.Image;
 				picPreview.Image = mprinter.DrawToBitmap(96,picPreview.DisplayRectangle,false);
+				if (old != null)
+					old.Dispose();
 				picPreview.Update();
 			}
 		}

@@ -62,6 +62,21 @@ namespace WindowsApplication3.Tests
         }
 
         [Fact]
+        public void AShellOf12mmAtMostTakesTheWeldSymbolFor6To12mm()
+        {
+            using (Form01 form = new Form01())
+            {
+                form.OpenDesign(Path.Combine(Designs, "外浮顶.xml"));
+                大储图纸 tuzhi = form.MakeDrawings();
+                Assert.Equal(12, Form01.m_data.myAL[0].m_t);
+                List<string> symbols = Document(tuzhi.罐壁).ActiveLayOut.Entities.OfType<vdInsert>().Select(i => i.Label).ToList();
+                Assert.Contains("hfh2", symbols);
+                Assert.DoesNotContain("hfh3", symbols);
+                tuzhi.CloseForm();
+            }
+        }
+
+        [Fact]
         public void TheAngleAndIBeamAreasReachTheShellAndRoofWeights()
         {
             using (Form01 form = new Form01())

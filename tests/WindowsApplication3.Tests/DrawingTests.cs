@@ -30,6 +30,16 @@ namespace WindowsApplication3.Tests
         }
 
         [Fact]
+        public void TheUnitAndTotalWeightDividerStandsAboveTheWeightHeadersSplit()
+        {
+            材料表 table = new 材料表();
+            table.SetUnRegisterDocument(new vdDocument());
+            // width 200: rows 8 high, the 质量 header split at 0.75 of a row
+            vdLine divider = Figures(table).OfType<vdLine>().Single(l => l.StartPoint.x == 160 && l.EndPoint.x == 160);
+            Assert.Equal(6, divider.StartPoint.y, 6);
+        }
+
+        [Fact]
         public void ShellCoursesAreDrawnToTheirHeightsAndThicknesses()
         {
             大储罐壁分段 shell = new 大储罐壁分段();
