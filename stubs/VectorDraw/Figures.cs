@@ -1,4 +1,4 @@
-// Stand-in for the CAD component VectorDraw: the figures 002_part draws, holding their data.
+// Stand-in for the CAD component VectorDraw: the figures that the drawing sheets (part) draw, holding their data.
 using System.Collections.Generic;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Constants;

@@ -1,5 +1,5 @@
 // Stand-in for the CAD component VectorDraw: serialization, status codes, constants, and the
-// namespaces 002_part imports.
+// namespaces that the drawing sheets (part) import.
 using System.Collections.Generic;
 
 namespace VectorDraw.Serialize
