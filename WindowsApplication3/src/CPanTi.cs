@@ -157,14 +157,14 @@ namespace WindowsApplication3
                 return 0;
             // Height over m_PantiInsideDia is taken as radians and given in degrees to 4 places.
             // For example, 1000 / 2000 = 0.5 rad = 28.6479°.
-            m_Alfa3 =Math.Round( (m_H_down - m_PantiStart) / m_PantiInsideDia * 180 / 3.141592653589793,4);
+            m_Alfa3 =Math.Round( (m_H_down - m_PantiStart) / m_PantiInsideDia * 180 / Math.PI,4);
             return m_Alfa3;
         }
         public double CalAlfa2()
         {
             if (m_PantiInsideDia <= 0)
                 return 0;
-            m_Alfa2 = Math.Round((m_H - m_PantiStart) / m_PantiInsideDia * 180 / 3.141592653589793,4);
+            m_Alfa2 = Math.Round((m_H - m_PantiStart) / m_PantiInsideDia * 180 / Math.PI,4);
             return m_Alfa2;
         }
         public double CalAlfa1()
@@ -172,7 +172,7 @@ namespace WindowsApplication3
             // Central angle of chord m_B1 on m_PantiInsideDia + 8 + m_PantiWidth. It has no
             // diameter guard and gives NaN once m_B1 exceeds twice that sum. Defaults: 850 / 766 /
             // 2 ≈ 0.555, which is about 67.4°.
-            m_Alfa1 = Math.Round(Math.Asin(m_B1 / (m_PantiInsideDia + 8+m_PantiWidth) / 2) * 2 * 180 / 3.141592653589793,4);
+            m_Alfa1 = Math.Round(Math.Asin(m_B1 / (m_PantiInsideDia + 8+m_PantiWidth) / 2) * 2 * 180 / Math.PI,4);
             return m_Alfa1;
 
         }
@@ -236,7 +236,7 @@ namespace WindowsApplication3
                 CalAlfa1();//求出横梯梁夹角
                 // Adds the m_Alfa1 arc on m_R2 after the first group, and indexes 6 to 8 count
                 // from here. m_An[4] and m_An[9] are not assigned in this method.
-                m_An[5] =Math.Round( m_Alfa1 * 3.141592653589793 / 180 * m_R2 + m_An[3],0);
+                m_An[5] =Math.Round( m_Alfa1 * Math.PI / 180 * m_R2 + m_An[3],0);
                 m_An[6] = Math.Round((m_Hn[6] - m_b1 * Math.Sqrt(2)) * m_R2 / m_PantiInsideDia,0) + m_An[5];
                 m_An[7] = Math.Round((m_Hn[7] - m_b1 * Math.Sqrt(2)) * m_R2 / m_PantiInsideDia,0) + m_An[5];
                 m_An[8] = Math.Round((m_Hn[8] - m_b1 * Math.Sqrt(2)) * m_R2 / m_PantiInsideDia,0) + m_An[5];
@@ -245,7 +245,7 @@ namespace WindowsApplication3
         public void CalTouYing()
         {
             // CalAlfa1 runs again here and refreshes m_Alfa1.
-            m_L6 = Math.Round(m_PantiInsideDia * CalAlfa1() * 3.141592653589793 / 180,2);
+            m_L6 = Math.Round(m_PantiInsideDia * CalAlfa1() * Math.PI / 180,2);
             m_L5 = Math.Round(m_H + m_L6,0);
             m_L1 =Math.Round( m_L5 - m_PantiStart,0);
             // Uses the stored m_Alfa2 and m_Alfa3, so CalAlfa2 and CalAlfa3 must run first.

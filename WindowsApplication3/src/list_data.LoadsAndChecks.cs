@@ -13,7 +13,7 @@ public double GetShellEffectWeight()
 			// This uses the corroded thickness and mid-wall diameter D + t/1000. For example, D =
 			// 10, t = 8, C2 = 1, C1 = 0.3 and width 2 give 3307. Each course is rounded before
 			// summing and stored back on the course.
-			myAL[i].m_weight=Math.Round(3.141592653589793*(myAL[i].m_t-m_C2-myAL[i].m_C1)*myAL[i].m_width*(d+myAL[i].m_t/1000.0)*7.85,0);
+			myAL[i].m_weight=Math.Round(Math.PI*(myAL[i].m_t-m_C2-myAL[i].m_C1)*myAL[i].m_width*(d+myAL[i].m_t/1000.0)*7.85,0);
 			sumweight+=myAL[i].m_weight;
 		}
 		
@@ -22,13 +22,13 @@ public double GetShellEffectWeight()
 	}
 	public double GetHuLanWeight()
 	{
-		return Math.Round(25*3.141592653589793*m_D,0);
+		return Math.Round(25*Math.PI*m_D,0);
 	}
 
 
 	public double getChuYeVolume()
 	{
-		return Math.Round(3.141592653589793*(m_D/2)*(m_D/2)*(m_Hw),0);
+		return Math.Round(Math.PI*(m_D/2)*(m_D/2)*(m_Hw),0);
 	}
 
 	public double getBottomCenterArea()
@@ -36,7 +36,7 @@ public double GetShellEffectWeight()
 
 		if( 0 < m_nEdgeType )
 		{
-			return 3.141592653589793*m_bottom_center_dia*m_bottom_center_dia/4;
+			return Math.PI*m_bottom_center_dia*m_bottom_center_dia/4;
 		}
 		else
 		{
@@ -44,7 +44,7 @@ public double GetShellEffectWeight()
 			{
 				return 0;
 			}
-			double r=3.141592653589793/m_bottom_edge_number;
+			double r=Math.PI/m_bottom_edge_number;
 			// This is the area of a regular n-gon with its corners on the diameter,
 			// n·R²·sin(π/n)·cos(π/n). For example, 8 sides on 10 give 70.71.
 			return m_bottom_edge_number*m_bottom_center_dia*m_bottom_center_dia/4*Math.Sin(r)*Math.Cos(r);
@@ -103,7 +103,7 @@ public double GetShellEffectWeight()
 		}
 		// This is the annulus of the edge diameter less the center area, using steel at 7.85e-6
 		// per mm³.
-		return Math.Round((3.141592653589793 * m_bottom_edge_dia * m_bottom_edge_dia / 4 - getBottomCenterArea())* m_thickofbottomEdge * 7.85 / 1000000, 0);
+		return Math.Round((Math.PI * m_bottom_edge_dia * m_bottom_edge_dia / 4 - getBottomCenterArea())* m_thickofbottomEdge * 7.85 / 1000000, 0);
 	}
 
 	public double getBottomWeight()
@@ -444,7 +444,7 @@ public double GetShellEffectWeight()
 
 	public double ComputeL1a()
 	{
-		m_L1a = Math.Round(((m_D * 1000 + m_thickofdingbi * 2 + m_B * 2) * 3.141592653589793) / m_numDingban + m_dabian, 0);
+		m_L1a = Math.Round(((m_D * 1000 + m_thickofdingbi * 2 + m_B * 2) * Math.PI) / m_numDingban + m_dabian, 0);
 		return m_L1a;
 	}
 
@@ -457,7 +457,7 @@ public double GetShellEffectWeight()
 
 	public double ComputeL2a()
 	{
-		m_L2a=Math.Round(m_R2*2*Math.Cos(Math.Atan(1/this.m_x))*3.141592653589793/m_numDingban+m_dabian,1);
+		m_L2a=Math.Round(m_R2*2*Math.Cos(Math.Atan(1/this.m_x))*Math.PI/m_numDingban+m_dabian,1);
 		return m_L2a;
 	}
 
@@ -508,15 +508,15 @@ public double GetShellEffectWeight()
 		// L/SR is the angle from the apex on the sphere. SR·tan of it is the development radius,
 		// and the circumference from SR·sin of it is shared among the plates plus the lap.
 		m_R1 = Math.Round(m_SR * Math.Tan(m_L_big / m_SR), 2);
-		m_L1a = Math.Round(2 * 3.141592653589793 * m_SR * Math.Sin(m_L_big / m_SR) / m_NumDingban + m_dajie_big, 2);
+		m_L1a = Math.Round(2 * Math.PI * m_SR * Math.Sin(m_L_big / m_SR) / m_NumDingban + m_dajie_big, 2);
 		m_L1b = Math.Round(2 * m_R1 * Math.Sin(m_L1a / m_R1 / 2), 2);
 		// Y is half the angle L1a subtends at R1, in degrees. m_zhuibanLength below holds the same
 		// angle for the small edge.
-		m_Y = Math.Round(m_L1a / 2 / 3.141592653589793 / m_R1 * 180, 3);
+		m_Y = Math.Round(m_L1a / 2 / Math.PI / m_R1 * 180, 3);
 		m_R2 = Math.Round(m_SR * Math.Tan(m_L_small / m_SR), 2);
-		m_L2a = Math.Round(2 * 3.141592653589793 * m_SR * Math.Sin(m_L_small / m_SR) / m_NumDingban + m_dajie_small, 2);
+		m_L2a = Math.Round(2 * Math.PI * m_SR * Math.Sin(m_L_small / m_SR) / m_NumDingban + m_dajie_small, 2);
 		m_L2b = Math.Round(2 * m_R2 * Math.Sin(m_L2a / m_R2 / 2), 2);
-		m_zhuibanLength = Math.Round(m_L2a / 2 / 3.141592653589793 / m_R2 * 180, 3);       //计算瓜式板的弧形边长
+		m_zhuibanLength = Math.Round(m_L2a / 2 / Math.PI / m_R2 * 180, 3);       //计算瓜式板的弧形边长
 	}
 
 	public void ComputeKangfenquan()
@@ -555,15 +555,15 @@ public double GetShellEffectWeight()
 
         // Each term is rounded to a whole number before the terms are combined.
         double p1 = Math.Round(m_P * m_D / 4, 0);
-        double p2 = Math.Round(m_Wo * m_H * m_H / 3.141592653589793 / m_D, 0);
+        double p2 = Math.Round(m_Wo * m_H * m_H / Math.PI / m_D, 0);
         double p3 = Math.Round(m_Wo * m_D / 4, 0);
-        double p4 = Math.Round((rooftotalWeight + gauntotalWeight) * GRAV_ACCE / 3.141592653589793 / m_D, 0);
+        double p4 = Math.Round((rooftotalWeight + gauntotalWeight) * GRAV_ACCE / Math.PI / m_D, 0);
 
 
         m_LuoShuan_q = m_K * (p1 + p2 + p3 - p4);
 
         // m_LuoShuanArea is set in LuoShuanCal, so that call must come first.
-        m_LuoShuanNumCompute = (int)Math.Ceiling(3.141592653589793 * m_D * m_LuoShuan_q / m_LuoShuanXuyong / m_LuoShuanArea);
+        m_LuoShuanNumCompute = (int)Math.Ceiling(Math.PI * m_D * m_LuoShuan_q / m_LuoShuanXuyong / m_LuoShuanArea);
 
         if (m_LuoShuanNumCompute < 0)//小于0置0，否则报异常
         {
@@ -581,7 +581,7 @@ public double GetShellEffectWeight()
 		}
 		else
 		{
-			m_LuoShuanRealYingli=Math.Round(m_LuoShuan_q*m_D*3.141592653589793/m_nLuoShuanNum/m_LuoShuanArea,1);
+			m_LuoShuanRealYingli=Math.Round(m_LuoShuan_q*m_D*Math.PI/m_nLuoShuanNum/m_LuoShuanArea,1);
 		}
 
 
@@ -755,7 +755,7 @@ public double GetShellEffectWeight()
 		{
 			// The default count keeps spacing at or under 10 and never below 4. For example, D =
 			// 40 gives ceil(12.57) = 13.
-			m_TongQiKongNum=Math.Max(4,Convert.ToInt32(Math.Ceiling(m_D*3.141592653589793/10)));
+			m_TongQiKongNum=Math.Max(4,Convert.ToInt32(Math.Ceiling(m_D*Math.PI/10)));
 		}
 		if (m_TongQiKongH <= 0 || m_TongQiKongW <= 0)
 		{
@@ -767,14 +767,14 @@ public double GetShellEffectWeight()
 
 		if(this.m_TongQiKongType=="圆形")
 		{
-			this.m_TongQiKongArea=Math.Round(this.m_TongQiKongH*this.m_TongQiKongH*3.141592653589793/4*this.m_TongQiKongNum,3);
+			this.m_TongQiKongArea=Math.Round(this.m_TongQiKongH*this.m_TongQiKongH*Math.PI/4*this.m_TongQiKongNum,3);
 		}
 		else
 		{
 			this.m_TongQiKongArea=Math.Round(this.m_TongQiKongH*this.m_TongQiKongW*this.m_TongQiKongNum,3);
 		}
 
-		this.m_TongQiKongDistance=Math.Round(this.m_D*3.141592653589793/this.m_TongQiKongNum,3);
+		this.m_TongQiKongDistance=Math.Round(this.m_D*Math.PI/this.m_TongQiKongNum,3);
 	}
 
 	public bool CheckTongQiKongHeight()
@@ -820,7 +820,7 @@ public double GetShellEffectWeight()
 
 		this.CalDlr();
 
-		this.m_Pi=Math.Round((this.m_effectArea)*this.m_KangYaHuaQuFuQiangDu*Math.Tan(m_guandingAngle*3.141592653589793/180)/(200*this.m_D*this.m_D)+0.00127*this.m_Dlr/(this.m_D*this.m_D),3);
+		this.m_Pi=Math.Round((this.m_effectArea)*this.m_KangYaHuaQuFuQiangDu*Math.Tan(m_guandingAngle*Math.PI/180)/(200*this.m_D*this.m_D)+0.00127*this.m_Dlr/(this.m_D*this.m_D),3);
 
 		return 0;
 
@@ -866,7 +866,7 @@ public double GetShellEffectWeight()
 	public void JuShengLiPanDing()
 	{
 		this.m_Pwr=  this.m_jushengfengzaihexishu*this.m_Wo;
-		double jm=3.141592653589793 * m_D * m_D / 4;
+		double jm=Math.PI * m_D * m_D / 4;
 
 
 		this.m_WeiF1 = Math.Round(1.5*(this.m_P+this.m_Pwr)*jm, 4);
@@ -919,9 +919,9 @@ public double GetShellEffectWeight()
 		// Moments are taken about the base edge: shell wind over D×H at lever H/2, and roof
 		// uplift, pressure and weights at lever D/2.
 		this.m_Mws=Math.Round(this.m_Pws*1000*m_D*m_H*m_H/2,0);
-		this.m_Mwr=Math.Round(this.m_Pwr*1000*m_D*m_D*m_D*3.141592653589793/8,0);
+		this.m_Mwr=Math.Round(this.m_Pwr*1000*m_D*m_D*m_D*Math.PI/8,0);
 		this.m_Mw=this.m_Mws+this.m_Mwr;
-		this.m_Mpi=Math.Round(this.m_P*1000*m_D*m_D*m_D*3.141592653589793/8,0);
+		this.m_Mpi=Math.Round(this.m_P*1000*m_D*m_D*m_D*Math.PI/8,0);
 		this.m_Mdl=Math.Round((shelleffweight+this.m_MassShellAdd+this.m_MassFrame_c+this.m_MassShellTempMat)*GRAV_ACCE*m_D/2,0);
 		this.m_Mdlr=Math.Round((roofeffweight+this.m_MassTopAdd+this.m_MassTopTempMat)*GRAV_ACCE*m_D/2,0);
 
@@ -931,7 +931,7 @@ public double GetShellEffectWeight()
 		double pwv2=  Math.Round(70.4*m_Hw*m_D,3);
 		double pwv = Math.Min(pwv1, pwv2);
 
-		this.m_Mf=Math.Round(pwv*3.141592653589793*m_D*m_D/2,0);
+		this.m_Mf=Math.Round(pwv*Math.PI*m_D*m_D/2,0);
 
 		this.m_Fwind=this.m_Pws*this.m_H*this.m_D*1000;
 		// Sliding uses a friction factor of 0.4 on the whole corroded weight, including the

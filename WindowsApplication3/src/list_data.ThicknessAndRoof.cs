@@ -143,59 +143,59 @@ namespace WindowsApplication3
 
         public int SearchTanMo(string mat, double designtep, ref double tanmo)
         {
-            bool flag = false;
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
-            double num7 = 0.0;
-            double num8 = 0.0;
-            double num9 = 0.0;
-            double num10 = 0.0;
+            bool found = false;
+            double value = 0.0;
+            double tanmo_196 = 0.0;
+            double tanmo_100 = 0.0;
+            double tanmo_40 = 0.0;
+            double tanmo_20 = 0.0;
+            double tanmo20 = 0.0;
+            double tanmo100 = 0.0;
+            double tanmo150 = 0.0;
+            double tanmo200 = 0.0;
+            double tanmo250 = 0.0;
             // The first exact material match wins. If nothing matches, the row named "碳素钢碳锰钢" is
             // used instead.
             foreach (tanmo_data current in this.m_tanmoList)
             {
                 if (current.m_mat == mat)
                 {
-                    num2 = current.m_tanmo_196;
-                    num3 = current.m_tanmo_100;
-                    num4 = current.m_tanmo_40;
-                    num5 = current.m_tanmo_20;
-                    num6 = current.m_tanmo20;
-                    num7 = current.m_tanmo100;
-                    num8 = current.m_tanmo150;
-                    num9 = current.m_tanmo200;
-                    num10 = current.m_tanmo250;
-                    flag = true;
+                    tanmo_196 = current.m_tanmo_196;
+                    tanmo_100 = current.m_tanmo_100;
+                    tanmo_40 = current.m_tanmo_40;
+                    tanmo_20 = current.m_tanmo_20;
+                    tanmo20 = current.m_tanmo20;
+                    tanmo100 = current.m_tanmo100;
+                    tanmo150 = current.m_tanmo150;
+                    tanmo200 = current.m_tanmo200;
+                    tanmo250 = current.m_tanmo250;
+                    found = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!found)
             {
-                foreach (tanmo_data data2 in this.m_tanmoList)
+                foreach (tanmo_data current in this.m_tanmoList)
                 {
-                    if (data2.m_mat == "碳素钢碳锰钢")
+                    if (current.m_mat == "碳素钢碳锰钢")
                     {
-                        num2 = data2.m_tanmo_196;
-                        num3 = data2.m_tanmo_100;
-                        num4 = data2.m_tanmo_40;
-                        num5 = data2.m_tanmo_20;
-                        num6 = data2.m_tanmo20;
-                        num7 = data2.m_tanmo100;
-                        num8 = data2.m_tanmo150;
-                        num9 = data2.m_tanmo200;
-                        num10 = data2.m_tanmo250;
-                        flag = true;
+                        tanmo_196 = current.m_tanmo_196;
+                        tanmo_100 = current.m_tanmo_100;
+                        tanmo_40 = current.m_tanmo_40;
+                        tanmo_20 = current.m_tanmo_20;
+                        tanmo20 = current.m_tanmo20;
+                        tanmo100 = current.m_tanmo100;
+                        tanmo150 = current.m_tanmo150;
+                        tanmo200 = current.m_tanmo200;
+                        tanmo250 = current.m_tanmo250;
+                        found = true;
                         break;
                     }
                 }
             }
             // Both a material with no usable row and a zero 20 °C value end here with 0x00200005.
             // The other temperature columns are not checked.
-            if (num6 == 0.0)
+            if (tanmo20 == 0.0)
             {
                 return 0x00200005;
             }
@@ -203,83 +203,83 @@ namespace WindowsApplication3
             // -196 column.
             if (designtep <= -196.0)
             {
-                num = num2;
+                value = tanmo_196;
             }
             else if (designtep == -100.0)
             {
-                num = num3;
+                value = tanmo_100;
             }
             else if (designtep == -40.0)
             {
-                num = num4;
+                value = tanmo_40;
             }
             else if (designtep == -20.0)
             {
-                num = num5;
+                value = tanmo_20;
             }
             else if (designtep == 20.0)
             {
-                num = num6;
+                value = tanmo20;
             }
             else if (designtep == 100.0)
             {
-                num = num7;
+                value = tanmo100;
             }
             else if (designtep == 150.0)
             {
-                num = num8;
+                value = tanmo150;
             }
             else if (designtep == 200.0)
             {
-                num = num9;
+                value = tanmo200;
             }
             else if (designtep == 250.0)
             {
-                num = num10;
+                value = tanmo250;
             }
             else if ((designtep > -196.0) && (designtep < -100.0))
             {
                 // Between table points the value is linear, e.g. -148 between -196 (200) and -100
                 // (190) gives 200 + 48*(-10)/96 = 195.
-                num = this.GetChaZhi(designtep, -196.0, num2, -100.0, num3);
+                value = this.GetChaZhi(designtep, -196.0, tanmo_196, -100.0, tanmo_100);
             }
             else if ((designtep > -100.0) && (designtep < -40.0))
             {
-                num = this.GetChaZhi(designtep, -100.0, num3, -40.0, num4);
+                value = this.GetChaZhi(designtep, -100.0, tanmo_100, -40.0, tanmo_40);
             }
             else if ((designtep > -40.0) && (designtep < -20.0))
             {
-                num = this.GetChaZhi(designtep, -40.0, num4, -20.0, num5);
+                value = this.GetChaZhi(designtep, -40.0, tanmo_40, -20.0, tanmo_20);
             }
             else if ((designtep > -20.0) && (designtep < 20.0))
             {
-                num = this.GetChaZhi(designtep, -20.0, num5, 20.0, num6);
+                value = this.GetChaZhi(designtep, -20.0, tanmo_20, 20.0, tanmo20);
             }
             else if ((designtep > 20.0) && (designtep < 100.0))
             {
                 // This is the same formula as GetChaZhi, with the spans (80 and 50 degrees)
                 // written out.
-                num = (((designtep - 20.0) * (num7 - num6)) / 80.0) + num6;
+                value = (((designtep - 20.0) * (tanmo100 - tanmo20)) / 80.0) + tanmo20;
             }
             else if ((designtep > 100.0) && (designtep < 150.0))
             {
-                num = (((designtep - 100.0) * (num8 - num7)) / 50.0) + num7;
+                value = (((designtep - 100.0) * (tanmo150 - tanmo100)) / 50.0) + tanmo100;
             }
             else if ((designtep > 150.0) && (designtep < 200.0))
             {
-                num = (((designtep - 150.0) * (num9 - num8)) / 50.0) + num8;
+                value = (((designtep - 150.0) * (tanmo200 - tanmo150)) / 50.0) + tanmo150;
             }
             else if ((designtep > 200.0) && (designtep < 250.0))
             {
-                num = (((designtep - 200.0) * (num10 - num9)) / 50.0) + num9;
+                value = (((designtep - 200.0) * (tanmo250 - tanmo200)) / 50.0) + tanmo200;
             }
             else
             {
                 // Above 250, or for NaN, the modulus is 0 while the method still returns 0
                 // (success).
-                num = 0.0;
+                value = 0.0;
             }
-            tanmo = num;
+            tanmo = value;
             return 0;
         }
 
@@ -296,10 +296,10 @@ namespace WindowsApplication3
             // m_Tbottom is set before the lookup, so it is updated even when the lookup fails.
             this.m_Tbottom = ((this.myAL[0].m_t - this.myAL[0].m_C1) - this.m_C2);
             double tanmo = 0.0;
-            int num = this.SearchTanMo(this.myAL[0].m_mat, this.m_T, ref tanmo);
-            if (num != 0)
+            int res = this.SearchTanMo(this.myAL[0].m_mat, this.m_T, ref tanmo);
+            if (res != 0)
             {
-                return num;
+                return res;
             }
             this.m_tanmo = tanmo;
             return 0;
@@ -415,22 +415,21 @@ namespace WindowsApplication3
 
         public int SetXuYong()
         {
-            int num = 0;
+            int res = 0;
             double p = this.m_P;
             double h = this.m_H;
-            double num4 = this.m_H;
             double d = this.m_D;
             double rou = this.m_rou;
             double sita = 0.0;
             double c = this.m_C2;
-            double num7 = ((this.m_P * 1000.0) / this.m_rou) / GRAV_ACCE;
-            double num8 = this.m_P / GRAV_ACCE;
+            double liquidHead = ((this.m_P * 1000.0) / this.m_rou) / GRAV_ACCE;
+            double waterHead = this.m_P / GRAV_ACCE;
             // A width mismatch only warns, and the calculation goes on with the widths as entered.
             if (!this.CheckSumWidth())
             {
                 MessageBox.Show("计算异常(各带的宽度之和不等于罐壁高度 - 包边角钢的高度 - 0.003 * (带数-1)),请检查输入数据！");
             }
-            double num9 = 0.0;
+            double widthBelow = 0.0;
             for (int i = 0; i < this.myAL.Length; i++)
             {
                 // The bottom course uses m_sita_b; every other course uses m_sita_s.
@@ -446,41 +445,41 @@ namespace WindowsApplication3
                 if ((data.m_mat != string.Empty) && (data.m_mat != null))
                 {
                     double mat_dita = 0.0;
-                    double num12 = 0.0;
+                    double mat_ditaD = 0.0;
                     // With bNormal true the lookup always returns the 20 °C value, which feeds t2.
                     // The second lookup interpolates at m_T and feeds t1 and t3.
-                    num = this.SearchXuYong(data.m_mat, this.m_T, true, ref mat_dita);
+                    res = this.SearchXuYong(data.m_mat, this.m_T, true, ref mat_dita);
                     // On failure the method returns at once; courses before this one have already
                     // been written back.
-                    if (num != 0)
+                    if (res != 0)
                     {
-                        return num;
+                        return res;
                     }
-                    num = this.SearchXuYong(data.m_mat, this.m_T, false, ref num12);
-                    if (num != 0)
+                    res = this.SearchXuYong(data.m_mat, this.m_T, false, ref mat_ditaD);
+                    if (res != 0)
                     {
-                        return num;
+                        return res;
                     }
-                    data.m_ditaD = num12;
+                    data.m_ditaD = mat_ditaD;
                     data.m_ditaT = mat_dita;
                     if (this.m_bUserSpecified)
                     {
                         // When the height is user-specified, t1 and t2 both use m_Hc minus the
                         // widths below this course, with no pressure head added.
-                        data.m_t1 = Math.Round(this.Gett1(this.m_Hc - num9, d, rou, sita, num12, data.m_C1, c), 2);
-                        data.m_t2 = Math.Round(this.Gett2(this.m_Hc - num9, d, sita, mat_dita, data.m_C1), 2);
+                        data.m_t1 = Math.Round(this.Gett1(this.m_Hc - widthBelow, d, rou, sita, mat_ditaD, data.m_C1, c), 2);
+                        data.m_t2 = Math.Round(this.Gett2(this.m_Hc - widthBelow, d, sita, mat_dita, data.m_C1), 2);
                     }
                     else
                     {
                         // Otherwise t1 adds the head m_P*1000/m_rou/GRAV_ACCE and t2 adds
-                        // m_P/GRAV_ACCE. num9 removes the widths already processed, so each course
+                        // m_P/GRAV_ACCE. widthBelow removes the widths already processed, so each course
                         // is sized for the height above its lower edge.
-                        data.m_t1 = Math.Round(this.Gett1((h + num7) - num9, d, rou, sita, num12, data.m_C1, c), 2);
-                        data.m_t2 = Math.Round(this.Gett2((num4 + num8) - num9, d, sita, mat_dita, data.m_C1), 2);
+                        data.m_t1 = Math.Round(this.Gett1((h + liquidHead) - widthBelow, d, rou, sita, mat_ditaD, data.m_C1, c), 2);
+                        data.m_t2 = Math.Round(this.Gett2((h + waterHead) - widthBelow, d, sita, mat_dita, data.m_C1), 2);
                     }
-                    data.m_t3 = Math.Round(this.Gett3(data.m_t1, data.m_t2, p, d, sita, num12), 2);
+                    data.m_t3 = Math.Round(this.Gett3(data.m_t1, data.m_t2, p, d, sita, mat_ditaD), 2);
                     this.myAL.SetValue(data, i);
-                    num9 += this.myAL[i].m_width;
+                    widthBelow += this.myAL[i].m_width;
                 }
             }
             return 0;
@@ -488,33 +487,33 @@ namespace WindowsApplication3
 
         public int SearchXuYong(string mat, double designtep, bool bNormal, ref double dXuYongYingLi)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
+            double value = 0.0;
+            double dita20 = 0.0;
+            double dita100 = 0.0;
+            double dita150 = 0.0;
+            double dita200 = 0.0;
+            double dita250 = 0.0;
             foreach (mat_data current in this.m_MatLibList)
             {
                 if (current.m_mat == mat)
                 {
-                    num2 = current.m_dita20;
-                    num3 = current.m_dita100;
-                    num4 = current.m_dita150;
-                    num5 = current.m_dita200;
-                    num6 = current.m_dita250;
+                    dita20 = current.m_dita20;
+                    dita100 = current.m_dita100;
+                    dita150 = current.m_dita150;
+                    dita200 = current.m_dita200;
+                    dita250 = current.m_dita250;
                     break;
                 }
             }
             // An unknown material and a zero 20 °C value both give 0x00200006.
-            if (0.0 == num2)
+            if (0.0 == dita20)
             {
                 return 0x00200006;
             }
             // bNormal ignores designtep and returns the 20 °C value.
             if (bNormal)
             {
-                dXuYongYingLi = num2;
+                dXuYongYingLi = dita20;
                 return 0;
             }
             // At or below 20 the 20 °C value is used, and at or above 250 the 250 °C value. Only
@@ -522,126 +521,126 @@ namespace WindowsApplication3
             // 40*(-20)/80 = 147.
             if (designtep <= 20.0)
             {
-                num = num2;
+                value = dita20;
             }
             else if (designtep == 100.0)
             {
-                num = num3;
+                value = dita100;
             }
             else if (designtep == 150.0)
             {
-                num = num4;
+                value = dita150;
             }
             else if (designtep == 200.0)
             {
-                num = num5;
+                value = dita200;
             }
             else if (designtep >= 250.0)
             {
-                num = num6;
+                value = dita250;
             }
             else if ((designtep > 20.0) && (designtep < 100.0))
             {
-                num = (((designtep - 20.0) * (num3 - num2)) / 80.0) + num2;
+                value = (((designtep - 20.0) * (dita100 - dita20)) / 80.0) + dita20;
             }
             else if ((designtep > 100.0) && (designtep < 150.0))
             {
-                num = (((designtep - 100.0) * (num4 - num3)) / 50.0) + num3;
+                value = (((designtep - 100.0) * (dita150 - dita100)) / 50.0) + dita100;
             }
             else if ((designtep > 150.0) && (designtep < 200.0))
             {
-                num = (((designtep - 150.0) * (num5 - num4)) / 50.0) + num4;
+                value = (((designtep - 150.0) * (dita200 - dita150)) / 50.0) + dita150;
             }
             else if ((designtep > 200.0) && (designtep < 250.0))
             {
-                num = (((designtep - 200.0) * (num6 - num5)) / 50.0) + num5;
+                value = (((designtep - 200.0) * (dita250 - dita200)) / 50.0) + dita200;
             }
             else
             {
                 // Only NaN reaches here; the stress is then 0 and the code still reports success.
-                num = 0.0;
+                value = 0.0;
             }
-            dXuYongYingLi = num;
+            dXuYongYingLi = value;
             return 0;
         }
 
         public int SearchQuFuQiangDu2014(string mat, double designtep, bool bLuoShuanFlag, ref double dQuFuQiangDu)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
+            double value = 0.0;
+            double dita20 = 0.0;
+            double dita100 = 0.0;
+            double dita150 = 0.0;
+            double dita200 = 0.0;
+            double dita250 = 0.0;
             // bLuoShuanFlag switches matching from m_mat to m_sLuoShuanMat. The first match wins.
             foreach (mat_qufu current in this.m_MatQuFuList)
             {
                 if (!bLuoShuanFlag && (current.m_mat == mat))
                 {
-                    num2 = current.m_dita20;
-                    num3 = current.m_dita100;
-                    num4 = current.m_dita150;
-                    num5 = current.m_dita200;
-                    num6 = current.m_dita250;
+                    dita20 = current.m_dita20;
+                    dita100 = current.m_dita100;
+                    dita150 = current.m_dita150;
+                    dita200 = current.m_dita200;
+                    dita250 = current.m_dita250;
                     break;
                 }
                 if (bLuoShuanFlag && (current.m_sLuoShuanMat == mat))
                 {
-                    num2 = current.m_dita20;
-                    num3 = current.m_dita100;
-                    num4 = current.m_dita150;
-                    num5 = current.m_dita200;
-                    num6 = current.m_dita250;
+                    dita20 = current.m_dita20;
+                    dita100 = current.m_dita100;
+                    dita150 = current.m_dita150;
+                    dita200 = current.m_dita200;
+                    dita250 = current.m_dita250;
                     break;
                 }
             }
             // No match, or a zero 20 °C value, gives 0x00200001. The temperature clamping below is
             // the same as in SearchXuYong.
-            if (0.0 == num2)
+            if (0.0 == dita20)
             {
                 return 0x00200001;
             }
             if (designtep <= 20.0)
             {
-                num = num2;
+                value = dita20;
             }
             else if (designtep == 100.0)
             {
-                num = num3;
+                value = dita100;
             }
             else if (designtep == 150.0)
             {
-                num = num4;
+                value = dita150;
             }
             else if (designtep == 200.0)
             {
-                num = num5;
+                value = dita200;
             }
             else if (designtep >= 250.0)
             {
-                num = num6;
+                value = dita250;
             }
             else if ((designtep > 20.0) && (designtep < 100.0))
             {
-                num = (((designtep - 20.0) * (num3 - num2)) / 80.0) + num2;
+                value = (((designtep - 20.0) * (dita100 - dita20)) / 80.0) + dita20;
             }
             else if ((designtep > 100.0) && (designtep < 150.0))
             {
-                num = (((designtep - 100.0) * (num4 - num3)) / 50.0) + num3;
+                value = (((designtep - 100.0) * (dita150 - dita100)) / 50.0) + dita100;
             }
             else if ((designtep > 150.0) && (designtep < 200.0))
             {
-                num = (((designtep - 150.0) * (num5 - num4)) / 50.0) + num4;
+                value = (((designtep - 150.0) * (dita200 - dita150)) / 50.0) + dita150;
             }
             else if ((designtep > 200.0) && (designtep < 250.0))
             {
-                num = (((designtep - 200.0) * (num6 - num5)) / 50.0) + num5;
+                value = (((designtep - 200.0) * (dita250 - dita200)) / 50.0) + dita200;
             }
             else
             {
-                num = 0.0;
+                value = 0.0;
             }
-            dQuFuQiangDu = num;
+            dQuFuQiangDu = value;
             return 0;
         }
 
@@ -650,16 +649,16 @@ namespace WindowsApplication3
         /// </summary>
         public double SearchQuFuQiangDu(string mat)
         {
-            double num = 0.0;
+            double value = 0.0;
             foreach (mat_data current in this.m_MatLibList)
             {
                 if (current.m_mat == mat)
                 {
-                    num = current.m_QuFuQiangDu;
+                    value = current.m_QuFuQiangDu;
                     break;
                 }
             }
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -694,36 +693,36 @@ namespace WindowsApplication3
         /// </summary>
         public int GetT(double t1, double t2, double t3)
         {
-            int num2;
-            double num3;
+            int minThick;
+            double calThick;
             if (this.m_D < 15.0)
             {
-                num2 = 5;
+                minThick = 5;
             }
             else if (this.m_D < 36.0)
             {
-                num2 = 6;
+                minThick = 6;
             }
             else if (this.m_D <= 60.0)
             {
-                num2 = 8;
+                minThick = 8;
             }
             else
             {
-                num2 = 10;
+                minThick = 10;
             }
             // When m_P is below 6, t3 is ignored.
             if (this.m_P < 6.0)
             {
-                num3 = Math.Max(t1, t2);
+                calThick = Math.Max(t1, t2);
             }
             else
             {
-                num3 = Math.Max(Math.Max(t1, t2), t3);
+                calThick = Math.Max(Math.Max(t1, t2), t3);
             }
             // The governing value is rounded up to a whole number, e.g. t1 7.12 with m_D 20 gives
             // max(6, 8) = 8.
-            return Math.Max(num2, Convert.ToInt32(Math.Ceiling(num3)));
+            return Math.Max(minThick, Convert.ToInt32(Math.Ceiling(calThick)));
         }
 
         /// <summary>
@@ -733,80 +732,80 @@ namespace WindowsApplication3
         public double GetWh()
         {
             double d = this.m_D * 1000.0;
-            double num2 = 0.0;
+            double wh = 0.0;
             if (this.m_guandingAngle == 0.0)
             {
                 MessageBox.Show("罐顶起始角输入有误,请检查数据");
-                return num2;
+                return wh;
             }
-            double num3 = d / 2.0;
-            double num4 = num3 / Math.Sin((this.m_guandingAngle * 3.1415926535897931) / 180.0);
+            double radius = d / 2.0;
+            double roofRadius = radius / Math.Sin((this.m_guandingAngle * Math.PI) / 180.0);
             if (8 == this.m_connectstruct)
             {
-                num2 = Math.Min((double) (0.6 * Math.Pow(num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5)), (double) (0.9 * Math.Pow(num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5)));
+                wh = Math.Min(0.6 * Math.Pow(roofRadius * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5), 0.9 * Math.Pow(roofRadius * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5));
             }
             else
             {
                 // Capped at 300. A negative m_thickofding - m_dC1ofDing - m_C4 makes Math.Pow
                 // return NaN.
-                num2 = Math.Min((double) (0.3 * Math.Pow(num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5)), (double) 300.0);
+                wh = Math.Min(0.3 * Math.Pow(roofRadius * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5), 300.0);
             }
-            return Math.Round(num2, 3);
+            return Math.Round(wh, 3);
         }
 
         public double GetWc()
         {
-            double num = this.m_D * 1000.0;
+            double d = this.m_D * 1000.0;
             // Structure 9 uses m_ts in place of m_thickofdingbi.
             if (9 == this.m_connectstruct)
             {
-                return Math.Round((double) (0.6 * Math.Pow((num / 2.0) * this.m_ts, 0.5)), 3);
+                return Math.Round(0.6 * Math.Pow((d / 2.0) * this.m_ts, 0.5), 3);
             }
-            return Math.Round((double) (0.6 * Math.Pow((num / 2.0) * this.m_thickofdingbi, 0.5)), 3);
+            return Math.Round(0.6 * Math.Pow((d / 2.0) * this.m_thickofdingbi, 0.5), 3);
         }
 
         public double GetEffectArea()
         {
-            double num = this.m_D * 1000.0;
+            double diameter = this.m_D * 1000.0;
             if (this.m_guandingAngle == 0.0)
             {
                 MessageBox.Show("罐顶起始角输入有误,请检查数据");
                 // Returns -1 and leaves m_effectArea unchanged.
                 return -1.0;
             }
-            double d = num / 2.0;
-            double num3 = d / Math.Sin((this.m_guandingAngle * 3.1415926535897931) / 180.0);
-            double num4 = Math.Min((double) (0.3 * Math.Pow(num3 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5)), (double) 300.0);
-            double num5 = 0.6 * Math.Pow((num / 2.0) * this.m_thickofdingbi, 0.5);
+            double radius = diameter / 2.0;
+            double roofRadius = radius / Math.Sin((this.m_guandingAngle * Math.PI) / 180.0);
+            double wh = Math.Min(0.3 * Math.Pow(roofRadius * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5), 300.0);
+            double wc = 0.6 * Math.Pow((diameter / 2.0) * this.m_thickofdingbi, 0.5);
             // Any m_connectstruct of 5 or below, including 0 and negatives, takes this branch.
             // Values above 9 return the previous m_effectArea.
             if (this.m_connectstruct <= 5)
             {
-                this.m_effectArea = Math.Round((double) ((this.m_baobianArea + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (num5 * this.m_thickofdingbi)), 0);
+                this.m_effectArea = Math.Round((this.m_baobianArea + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (wc * this.m_thickofdingbi), 0);
             }
             else if (this.m_connectstruct == 6)
             {
-                this.m_effectArea = Math.Round((double) (((this.m_baobianArea * 2.0) + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (num5 * this.m_thickofdingbi)), 0);
+                this.m_effectArea = Math.Round(((this.m_baobianArea * 2.0) + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (wc * this.m_thickofdingbi), 0);
             }
             else if (this.m_connectstruct == 7)
             {
-                this.m_effectArea = Math.Round(((this.m_BianGangLength * this.m_BianGangThick) + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (num5 * this.m_thickofdingbi), 0);
+                this.m_effectArea = Math.Round(((this.m_BianGangLength * this.m_BianGangThick) + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (wc * this.m_thickofdingbi), 0);
             }
             else if (this.m_connectstruct == 8)
             {
                 // Structure 8 has no roof-plate term.
-                this.m_effectArea = Math.Round((this.m_BianGangLength * this.m_BianGangThick) + (num5 * this.m_thickofdingbi), 0);
+                this.m_effectArea = Math.Round((this.m_BianGangLength * this.m_BianGangThick) + (wc * this.m_thickofdingbi), 0);
             }
             else if (this.m_connectstruct == 9)
             {
-                this.m_effectArea = Math.Round(((this.m_BianGangLength * this.m_BianGangThick) + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (num5 * this.m_thickofdingbi), 0);
+                this.m_effectArea = Math.Round(((this.m_BianGangLength * this.m_BianGangThick) + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (wc * this.m_thickofdingbi), 0);
             }
             return this.m_effectArea;
         }
 
         public double GetEffectArea2014()
         {
-            double num = this.m_D * 1000.0;
+            double diameter = this.m_D * 1000.0;
             if (this.m_guandingAngle == 0.0)
             {
                 MessageBox.Show("罐顶起始角输入有误,请检查数据");
@@ -818,53 +817,53 @@ namespace WindowsApplication3
                 MessageBox.Show("罐顶板厚度输入有误,请检查数据");
                 return -1.0;
             }
-            double d = num / 2.0;
-            double num3 = d / Math.Sin((this.m_guandingAngle * 3.1415926535897931) / 180.0);
-            double num4 = Math.Min((double) (0.3 * Math.Pow(num3 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5)), (double) 300.0);
-            double num5 = 0.6 * Math.Pow((num / 2.0) * this.m_thickofdingbi, 0.5);
+            double radius = diameter / 2.0;
+            double roofRadius = radius / Math.Sin((this.m_guandingAngle * Math.PI) / 180.0);
+            double wh = Math.Min(0.3 * Math.Pow(roofRadius * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5), 300.0);
+            double wc = 0.6 * Math.Pow((diameter / 2.0) * this.m_thickofdingbi, 0.5);
             // Values not listed here, such as 0 or anything above 9, leave m_effectArea unchanged,
             // so the previous result is returned.
             switch (this.m_connectstruct)
             {
                 case 1:
                 case 5:
-                    this.m_effectArea = Math.Round((double) ((this.m_baobianArea + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (num5 * this.m_thickofdingbi)), 0);
+                    this.m_effectArea = Math.Round((this.m_baobianArea + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (wc * this.m_thickofdingbi), 0);
                     break;
 
                 case 2:
                 case 3:
                     // Structures 2, 3 and 6 shorten the shell strip by twice m_thickofdingbi;
                     // structure 4 shortens it by m_La.
-                    this.m_effectArea = Math.Round((double) ((this.m_baobianArea + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + ((num5 - (2.0 * this.m_thickofdingbi)) * this.m_thickofdingbi)), 0);
+                    this.m_effectArea = Math.Round((this.m_baobianArea + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + ((wc - (2.0 * this.m_thickofdingbi)) * this.m_thickofdingbi), 0);
                     break;
 
                 case 4:
-                    this.m_effectArea = Math.Round((double) ((this.m_baobianArea + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + ((num5 - this.m_La) * this.m_thickofdingbi)), 0);
+                    this.m_effectArea = Math.Round((this.m_baobianArea + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + ((wc - this.m_La) * this.m_thickofdingbi), 0);
                     break;
 
                 case 6:
-                    this.m_effectArea = Math.Round((double) (((this.m_baobianArea + this.m_Ac2) + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + ((num5 - (2.0 * this.m_thickofdingbi)) * this.m_thickofdingbi)), 0);
+                    this.m_effectArea = Math.Round(((this.m_baobianArea + this.m_Ac2) + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + ((wc - (2.0 * this.m_thickofdingbi)) * this.m_thickofdingbi), 0);
                     break;
 
                 case 7:
                     // Cases 7, 8 and 9 overwrite m_baobianArea, and the new value persists into
                     // later calls, including GetEffectArea for structures 6 and below.
                     this.m_baobianArea = this.m_BianGangLength * this.m_BianGangThick;
-                    this.m_effectArea = Math.Round((double) ((this.m_baobianArea + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (num5 * this.m_thickofdingbi)), 0);
+                    this.m_effectArea = Math.Round((this.m_baobianArea + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (wc * this.m_thickofdingbi), 0);
                     break;
 
                 case 8:
                 {
                     this.m_baobianArea = this.m_BianGangLength * this.m_BianGangThick;
-                    double num6 = Math.Min((double) (0.6 * Math.Pow(num3 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5)), (double) (0.9 * Math.Pow(num3 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5)));
-                    this.m_effectArea = Math.Round((((16.0 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4)) + num6 + this.m_thickofdingbi) * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4)) + (num5 * this.m_thickofdingbi), 0);
+                    double wh8 = Math.Min(0.6 * Math.Pow(roofRadius * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5), 0.9 * Math.Pow(roofRadius * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4), 0.5));
+                    this.m_effectArea = Math.Round((((16.0 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4)) + wh8 + this.m_thickofdingbi) * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4)) + (wc * this.m_thickofdingbi), 0);
                     break;
                 }
                 case 9:
                 {
                     this.m_baobianArea = this.m_BianGangLength * this.m_BianGangThick;
-                    double num7 = 0.6 * Math.Pow((num / 2.0) * this.m_ts, 0.5);
-                    this.m_effectArea = Math.Round((double) ((this.m_baobianArea + (num4 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (num7 * this.m_thickofdingbi)), 0);
+                    double wc9 = 0.6 * Math.Pow((diameter / 2.0) * this.m_ts, 0.5);
+                    this.m_effectArea = Math.Round((this.m_baobianArea + (wh * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4))) + (wc9 * this.m_thickofdingbi), 0);
                     break;
                 }
             }
@@ -893,26 +892,26 @@ namespace WindowsApplication3
         /// </summary>
         public int GetAMiniValue2014()
         {
-            int num = this.SetXuYong();
-            if (num != 0)
+            int res = this.SetXuYong();
+            if (res != 0)
             {
-                return num;
+                return res;
             }
-            num = this.GetPressComb();
-            if (num != 0)
+            res = this.GetPressComb();
+            if (res != 0)
             {
-                return num;
+                return res;
             }
-            double num2 = 0.0;
-            num = this.SearchQuFuQiangDu2014(this.m_MatKangYaHuan, this.m_T, false, ref num2);
-            if (num != 0)
+            double quFu = 0.0;
+            res = this.SearchQuFuQiangDu2014(this.m_MatKangYaHuan, this.m_T, false, ref quFu);
+            if (res != 0)
             {
                 return 0x00100003;
             }
-            this.m_KangYaHuaQuFuQiangDu = num2;
+            this.m_KangYaHuaQuFuQiangDu = quFu;
             // 0.625 of yield, e.g. 235 gives 146.875.
-            double num3 = num2 * 0.625;
-            this.m_effectAreaMin1 = Math.Round((this.m_PressComb * this.m_D * this.m_D * 1000.0) / 8.0 / num3 / Math.Tan((this.m_guandingAngle * 3.1415926535897931) / 180.0), 0);
+            double xuYong = quFu * 0.625;
+            this.m_effectAreaMin1 = Math.Round((this.m_PressComb * this.m_D * this.m_D * 1000.0) / 8.0 / xuYong / Math.Tan((this.m_guandingAngle * Math.PI) / 180.0), 0);
             return 0;
         }
 
@@ -939,8 +938,8 @@ namespace WindowsApplication3
             }
             // m_MassTop is not computed here. GetTopWeight must have run first, or DL uses a stale
             // mass. A zero m_AreaRoof makes DL infinite.
-            double num = ((this.m_MassTop + this.m_MassTopAdd) + this.m_MassTopTempMat) * GRAV_ACCE;
-            this.m_DL = Math.Round((double) ((num / this.m_AreaRoof) / 1000.0), 3);
+            double load = ((this.m_MassTop + this.m_MassTopAdd) + this.m_MassTopTempMat) * GRAV_ACCE;
+            this.m_DL = Math.Round((load / this.m_AreaRoof) / 1000.0, 3);
             return 0;
         }
 
@@ -957,18 +956,18 @@ namespace WindowsApplication3
             {
                 return 0x00100002;
             }
-            double num = 0.0;
-            int num2 = this.SearchQuFuQiangDu2014(this.m_MatKangYaHuan, this.m_T, false, ref num);
-            if (num2 != 0)
+            double quFu = 0.0;
+            int res = this.SearchQuFuQiangDu2014(this.m_MatKangYaHuan, this.m_T, false, ref quFu);
+            if (res != 0)
             {
                 return 0x00100003;
             }
-            this.m_KangYaHuaQuFuQiangDu = num;
-            double num3 = num * 0.625 * 8.0 * Math.Tan((this.m_guandingAngle * 3.1415926535897931) / 180.0);
+            this.m_KangYaHuaQuFuQiangDu = quFu;
+            double denominator = quFu * 0.625 * 8.0 * Math.Tan((this.m_guandingAngle * Math.PI) / 180.0);
             this.CalDlr();
             // The term 0.00127*m_Dlr/D² is subtracted from m_P. If it exceeds m_P, the minimum
             // area is negative.
-            this.m_effectAreaMin = Math.Round((this.m_P - (0.00127 * this.m_Dlr / this.m_D / this.m_D)) * this.m_D * this.m_D * 1000.0 / num3, 0);
+            this.m_effectAreaMin = Math.Round((this.m_P - (0.00127 * this.m_Dlr / this.m_D / this.m_D)) * this.m_D * this.m_D * 1000.0 / denominator, 0);
             return 0;
         }
 
@@ -985,15 +984,15 @@ namespace WindowsApplication3
             {
                 return 0x00100002;
             }
-            double num = 0.0;
-            int num2 = this.SearchQuFuQiangDu2014(this.m_MatKangYaHuan, this.m_T, false, ref num);
-            if (num2 != 0)
+            double quFu = 0.0;
+            int res = this.SearchQuFuQiangDu2014(this.m_MatKangYaHuan, this.m_T, false, ref quFu);
+            if (res != 0)
             {
                 return 0x00100003;
             }
-            this.m_KangYaHuaQuFuQiangDu = num;
+            this.m_KangYaHuaQuFuQiangDu = quFu;
             this.CalDlr();
-            this.m_RuoDingJieGouMaxArea = this.m_Dls / ((6.2831853071795862 * num) * Math.Tan((this.m_guandingAngle * 3.1415926535897931) / 180.0));
+            this.m_RuoDingJieGouMaxArea = this.m_Dls / ((2.0 * Math.PI * quFu) * Math.Tan((this.m_guandingAngle * Math.PI) / 180.0));
             return 0;
         }
 
@@ -1002,14 +1001,14 @@ namespace WindowsApplication3
         /// </summary>
         public double GetDesignPress()
         {
-            return Math.Round((1.1 * this.m_effectAreaMin * Math.Tan((this.m_guandingAngle * 3.1415926535897931) / 180.0) / this.m_D / this.m_D) + (0.08 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4)), 0);
+            return Math.Round((1.1 * this.m_effectAreaMin * Math.Tan((this.m_guandingAngle * Math.PI) / 180.0) / this.m_D / this.m_D) + (0.08 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4)), 0);
         }
 
         public double GetMaxPress()
         {
             // GetGuanBiWeight also refreshes each course's m_weight and m_MassShell.
-            double num = ((this.GetGuanBiWeight() + this.GetPanTiWeight()) + this.GetHuLanWeight());
-            return Math.Round((0.00125 * GRAV_ACCE * num / this.m_D / this.m_D) + (0.08 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4) / 1000.0), 0);
+            double weight = ((this.GetGuanBiWeight() + this.GetPanTiWeight()) + this.GetHuLanWeight());
+            return Math.Round((0.00125 * GRAV_ACCE * weight / this.m_D / this.m_D) + (0.08 * ((this.m_thickofding - this.m_dC1ofDing) - this.m_C4) / 1000.0), 0);
         }
 
         public double GetPohuaiPress()
@@ -1023,20 +1022,20 @@ namespace WindowsApplication3
         /// </summary>
         public int GetGongDingThick2014(ref double CalThickofDing)
         {
-            int num = this.GetPressComb();
-            if (num != 0)
+            int res = this.GetPressComb();
+            if (res != 0)
             {
-                return num;
+                return res;
             }
             CalThickofDing = Math.Round(((this.m_qulv / 2.4) * Math.Sqrt(this.m_PressComb / 2.2)) + this.m_dC1ofDing + this.m_C4, 3);
-            return num;
+            return res;
         }
 
         public int GetMaoguGongDingThick2014()
         {
-            double num = 0.0;
-            int num2 = this.SearchQuFuQiangDu2014(this.m_MatTop, this.m_T, false, ref num);
-            if (num2 != 0)
+            double quFu = 0.0;
+            int res = this.SearchQuFuQiangDu2014(this.m_MatTop, this.m_T, false, ref quFu);
+            if (res != 0)
             {
                 return 0x00100007;
             }
@@ -1046,11 +1045,11 @@ namespace WindowsApplication3
             {
                 return 0x00100006;
             }
-            if (num <= 0.0)
+            if (quFu <= 0.0)
             {
                 return 0x00100008;
             }
-            this.m_XuYongRoofMat = num * 0.625;
+            this.m_XuYongRoofMat = quFu * 0.625;
             // No allowance is added here, unlike the other roof thickness methods.
             this.m_CalThickofDingMaogu = Math.Round((this.m_P * this.m_qulv) / ((2.0 * this.m_sita_r) * this.m_XuYongRoofMat), 3);
             return 0;
@@ -1058,35 +1057,35 @@ namespace WindowsApplication3
 
         public double GetZhuiDingThick()
         {
-            this.m_CalThickofDing = Math.Round(((0.21 * this.m_D) / Math.Sin((this.m_guandingAngle * 3.1415926535897931) / 180.0)) + this.m_dC1ofDing + this.m_C4, 3);
+            this.m_CalThickofDing = Math.Round(((0.21 * this.m_D) / Math.Sin((this.m_guandingAngle * Math.PI) / 180.0)) + this.m_dC1ofDing + this.m_C4, 3);
             return this.m_CalThickofDing;
         }
 
         public int GetZhuiDingThick2014()
         {
-            int num = this.GetPressComb();
-            if (num != 0)
+            int res = this.GetPressComb();
+            if (res != 0)
             {
-                return num;
+                return res;
             }
             // E.g. m_D 20, m_PressComb 2.2, angle 30°: 20/0.5/4.8 = 8.333 plus allowances.
-            this.m_CalThickofDing = Math.Round((this.m_D * Math.Sqrt(this.m_PressComb / 2.2) / Math.Sin((this.m_guandingAngle * 3.1415926535897931) / 180.0) / 4.8) + this.m_dC1ofDing + this.m_C4, 3);
-            return num;
+            this.m_CalThickofDing = Math.Round((this.m_D * Math.Sqrt(this.m_PressComb / 2.2) / Math.Sin((this.m_guandingAngle * Math.PI) / 180.0) / 4.8) + this.m_dC1ofDing + this.m_C4, 3);
+            return res;
         }
 
         public int CalGongDingArea()
         {
-            double d = Math.Cos((this.m_guandingAngle * 3.1415926535897931) / 180.0);
+            double cosAngle = Math.Cos((this.m_guandingAngle * Math.PI) / 180.0);
             // Spherical cap area 2πR²(1 - cos θ) with R = m_qulv, e.g. R 20 at 30° gives about
             // 336.7.
-            this.m_AreaRoof = Math.Round((6.2831853071795862 * this.m_qulv) * this.m_qulv * (1.0 - d), 3);
+            this.m_AreaRoof = Math.Round((2.0 * Math.PI * this.m_qulv) * this.m_qulv * (1.0 - cosAngle), 3);
             return 0;
         }
 
         public int CalZhuiDingArea()
         {
             // Plan area divided by cos θ, e.g. m_D 20 at 10° gives 314.159/0.98481 ≈ 319.0.
-            this.m_AreaRoof = Math.Round((double) (((3.1415926535897931 * (this.m_D * this.m_D)) / 4.0) / Math.Cos((this.m_guandingAngle * 3.1415926535897931) / 180.0)), 3);
+            this.m_AreaRoof = Math.Round(((Math.PI * (this.m_D * this.m_D)) / 4.0) / Math.Cos((this.m_guandingAngle * Math.PI) / 180.0), 3);
             return 0;
         }
 
@@ -1102,7 +1101,7 @@ namespace WindowsApplication3
             this.CalGongDingArea();
             // Uses the gross m_thickofding, whereas GetRoofEffectWeight deducts m_C4 and
             // m_dC1ofDing.
-            this.m_MassTop = Math.Round((double) ((this.m_AreaRoof * this.m_thickofding) * 7.85), 0);
+            this.m_MassTop = Math.Round((this.m_AreaRoof * this.m_thickofding) * 7.85, 0);
             return this.m_MassTop;
         }
 
@@ -1115,7 +1114,7 @@ namespace WindowsApplication3
                 this.m_MassTop = 0.0;
                 return this.m_MassTop;
             }
-            this.m_MassTop = Math.Round((double) (((((3.1415926535897931 * (this.m_D * this.m_D)) * this.m_thickofding) * 7.85) / 4.0) / Math.Cos((this.m_guandingAngle * 3.1415926535897931) / 180.0)), 0);
+            this.m_MassTop = Math.Round(((((Math.PI * (this.m_D * this.m_D)) * this.m_thickofding) * 7.85) / 4.0) / Math.Cos((this.m_guandingAngle * Math.PI) / 180.0), 0);
             return this.m_MassTop;
         }
 
@@ -1148,68 +1147,68 @@ namespace WindowsApplication3
             {
                 return 10001;
             }
-            this.m_DaiLeiQiuQiao.m_L2 = Math.Round((double) (((3.1415926535897931 * this.m_D) * 1000.0) / ((double) this.m_NumDingban)), 0);
+            this.m_DaiLeiQiuQiao.m_L2 = Math.Round(((Math.PI * this.m_D) * 1000.0) / this.m_NumDingban, 0);
             return 0;
         }
 
         public double GetTopWeight()
         {
-            double num = 0.0;
+            double weight = 0.0;
             // Types 0 and 2 both use the dome weight and type 1 the cone weight. Any other value
             // returns 0 and leaves m_MassTop untouched.
             switch (this.m_DingType)
             {
                 case 0:
-                    num = this.GetGongDingWeight();
+                    weight = this.GetGongDingWeight();
                     break;
 
                 case 1:
-                    num = this.GetZhuiDingWeight();
+                    weight = this.GetZhuiDingWeight();
                     break;
 
                 case 2:
-                    num = this.GetGongDingWeight();
+                    weight = this.GetGongDingWeight();
                     break;
             }
-            return num;
+            return weight;
         }
 
         public double GetShengLi()
         {
             // m_P times plan area, e.g. m_P 2 with m_D 20 gives 2*314.159 ≈ 628.
-            this.m_Neiyashengli = Math.Round((double) (this.m_P * (3.1415926535897931 * (this.m_D * this.m_D)) / 4.0), 0);
+            this.m_Neiyashengli = Math.Round(this.m_P * (Math.PI * (this.m_D * this.m_D)) / 4.0, 0);
             return this.m_Neiyashengli;
         }
 
         public double GetPanTiWeight()
         {
-            double num;
+            double unitWeight;
             if (this.m_FuShouType == "单扶手")
             {
-                num = 100.0;
+                unitWeight = 100.0;
             }
             else
             {
-                num = 135.0;
+                unitWeight = 135.0;
             }
             // Any m_FuShouType other than "单扶手" takes 135. E.g. m_H 15 with 100: 15*100*1.41421 ≈
             // 2121.
-            return Math.Round((double) (this.m_H * num * Math.Pow(2.0, 0.5)), 0);
+            return Math.Round(this.m_H * unitWeight * Math.Pow(2.0, 0.5), 0);
         }
 
         public double GetGuanBiWeight()
         {
-            double num = 0.0;
-            double num2 = this.m_D;
+            double sum = 0.0;
+            double d = this.m_D;
             for (int i = 0; i < this.m_NumPatition; i++)
             {
                 // Per course π·t·width·(m_D + t/1000)·7.85, rounded. E.g. t 10, width 2, m_D 20
                 // gives ≈ 9870.
-                this.myAL[i].m_weight = Math.Round(3.1415926535897931 * this.myAL[i].m_t * this.myAL[i].m_width * (num2 + (this.myAL[i].m_t / 1000.0)) * 7.85, 0);
-                num += this.myAL[i].m_weight;
+                this.myAL[i].m_weight = Math.Round(Math.PI * this.myAL[i].m_t * this.myAL[i].m_width * (d + (this.myAL[i].m_t / 1000.0)) * 7.85, 0);
+                sum += this.myAL[i].m_weight;
             }
-            this.m_MassShell = num;
-            return num;
+            this.m_MassShell = sum;
+            return sum;
         }
     }
 }
