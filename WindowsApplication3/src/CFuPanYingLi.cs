@@ -267,14 +267,14 @@ namespace WindowsApplication3
             FuPanYingLi1();
             FuPanYingLi2();
             FuPanYingLi3();
-            int flag = FuPanYingLi4();
-            CalJiaQiangJin(flag);
+            int type = FuPanYingLi4();
+            CalJiaQiangJin(type);
         }
 
         public void ComputeFuPanInstallPosition()
         {
             // With D1 = 65600 and D2 = 56000, τ = 0.85366 and Rc = 30400.
-            τ = Math.Round((double)D2 / D1, 5);
+            τ = Math.Round(D2 / D1, 5);
             Rc = (D1 + D2) / 4;
             // With w1 = 121797 and ρ1 = 700, T0 ≈ 189.8.
             T0 = Math.Round(4 * w1 * 1000000000 / (Math.PI * ρ1 * (D1 * D1 - D2 * D2)), 1);
@@ -565,7 +565,7 @@ namespace WindowsApplication3
             // Pcr1 = 3·E·Iz/Rc³. MinValue below is the factored load n1·σr·t·2τ/(1 + τ) from the
             // same σr.
             Pcr1 = Math.Round(3 * m_E * Iz / (Rc * Rc * Rc), 0);
-            MinValue = Math.Round(n1 * σr * t * 2 * ((double)D2 / D1) / (1 + (double)D2 / D1), 1);
+            MinValue = Math.Round(n1 * σr * t * 2 * (D2 / D1) / (1 + D2 / D1), 1);
         }
 
         public void FuPanStabilityCompute2()
@@ -589,7 +589,7 @@ namespace WindowsApplication3
 
             Pcr2 = Math.Round((m_E * Ix / (Rc * Rc * Rc)) * 9.0 / (4.0 + ((m_E * Ix) / (G * Iy))) + list_data.GRAV_ACCE * ρ1 * b * Rc / 4e9, 0);
 
-            MinValue2 = Math.Round(n2 * σr * t * 2 * ((double)D2 / D1) / (1 + (double)D2 / D1), 1);
+            MinValue2 = Math.Round(n2 * σr * t * 2 * (D2 / D1) / (1 + D2 / D1), 1);
         }
 
 
@@ -763,7 +763,7 @@ namespace WindowsApplication3
                     F1s = l1 * s1;
                     I1 = Math.Round(s1 * l1 * l1 * l1 / 3.0, 2);
                     // Inner spacing uses a circle of diameter D2 + 2·l1.
-                    a1 = Math.Round(Math.PI * (D2 + 2.0 * l1) / (double)(m), 2);
+                    a1 = Math.Round(Math.PI * (D2 + 2.0 * l1) / m, 2);
                     EI1 = Math.Round(E * I1, 0);
                     EI1_r = Math.Round(a1 * a1 * σ1 * (F1s + d1 * t1) / Math.PI / Math.PI, 0);
 
@@ -787,7 +787,7 @@ namespace WindowsApplication3
                     F3s = l3 * s3;
                     I3 = Math.Round(s3 * l3 * l3 * l3 / 3.0, 2);
                     // Outer spacing uses D1 alone: π·65600/36 ≈ 5724.68.
-                    a3 = Math.Round(Math.PI * (D1) / (double)m, 2);
+                    a3 = Math.Round(Math.PI * (D1) / m, 2);
                     EI3 = Math.Round(E * I3, 0);
                     EI3_r = Math.Round(a3 * a3 * σ3 * (F3s + d3 * t3) / Math.PI / Math.PI, 0);
                     if (EI3 >= EI3_r && dσcr3 >= σ3)

@@ -314,10 +314,10 @@ namespace WindowsApplication3
             myList.Clear();
             foreach (DataRow row in ds.Tables["xishulib"].Rows)
             {
-                XiShu Fruit = new XiShu();
-                Fruit.Point = Convert.ToDouble(row["内径最高液位比"].ToString());
-                Fruit.XiShuValue = Convert.ToDouble(row["耦连系数"].ToString());
-                myList.Add(Fruit);
+                XiShu xishu = new XiShu();
+                xishu.Point = Convert.ToDouble(row["内径最高液位比"].ToString());
+                xishu.XiShuValue = Convert.ToDouble(row["耦连系数"].ToString());
+                myList.Add(xishu);
             }
             return;
         }
@@ -335,24 +335,24 @@ namespace WindowsApplication3
             double after = 0;
             double bfV = 0;
             double afV = 0;
-            foreach (XiShu Fruit in myList)
+            foreach (XiShu xishu in myList)
             {
-                if (point < Fruit.Point)
+                if (point < xishu.Point)
                 {
-                    after = Fruit.Point;
-                    afV = Fruit.XiShuValue;
+                    after = xishu.Point;
+                    afV = xishu.XiShuValue;
                     break;
                 }
-                else if (point == Fruit.Point)
+                else if (point == xishu.Point)
                 {
-                    befor = after = Fruit.Point;
-                    bfV = afV = Fruit.XiShuValue;
+                    befor = after = xishu.Point;
+                    bfV = afV = xishu.XiShuValue;
                     break;
                 }
                 else
                 {
-                    befor = Fruit.Point;
-                    bfV = Fruit.XiShuValue;
+                    befor = xishu.Point;
+                    bfV = xishu.XiShuValue;
                 }
             }
             // A zero after means no larger point was found, so the last value seen is used.

@@ -366,8 +366,8 @@ namespace WindowsApplication3 {
             Form01.m_data.m_FuPanYingLi.FuPanYingLi1();
             Form01.m_data.m_FuPanYingLi.FuPanYingLi2();
             Form01.m_data.m_FuPanYingLi.FuPanYingLi3();
-            int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-            Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+            int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+            Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
             // The stiffener inputs are shown here once; UpdateData leaves them as typed, and the
             // two E boxes copy each other.
             numberBox25.Text = Form01.m_data.m_FuPanYingLi.E.ToString();
@@ -388,8 +388,8 @@ namespace WindowsApplication3 {
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi1();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi2();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi3();
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
@@ -399,8 +399,8 @@ namespace WindowsApplication3 {
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi1();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi2();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi3();
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
@@ -410,8 +410,8 @@ namespace WindowsApplication3 {
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi1();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi2();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi3();
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
@@ -421,8 +421,8 @@ namespace WindowsApplication3 {
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi1();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi2();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi3();
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
@@ -432,8 +432,8 @@ namespace WindowsApplication3 {
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi1();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi2();
                 Form01.m_data.m_FuPanYingLi.FuPanYingLi3();
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
@@ -441,72 +441,72 @@ namespace WindowsApplication3 {
             try {
                 Form01.m_data.m_FuPanYingLi.E = Convert.ToDouble(numberBox25.Text);
                 numberBox46.Text = numberBox25.Text;
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox26_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.l1 = Convert.ToDouble(numberBox26.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox27_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.s1 = Convert.ToDouble(numberBox27.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox28_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.d1 = Convert.ToDouble(numberBox28.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox30_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.σ1 = Convert.ToDouble(numberBox30.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox44_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.l3 = Convert.ToDouble(numberBox44.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox42_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.s3 = Convert.ToDouble(numberBox42.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox41_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.d3 = Convert.ToDouble(numberBox41.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
         private void numberBox39_TextChanged(object sender, EventArgs e) {
             try {
                 Form01.m_data.m_FuPanYingLi.σ3 = Convert.ToDouble(numberBox39.Text);
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }
@@ -514,8 +514,8 @@ namespace WindowsApplication3 {
             try {
                 Form01.m_data.m_FuPanYingLi.E = Convert.ToDouble(numberBox46.Text);
                 numberBox25.Text = numberBox46.Text;
-                int num = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
-                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(num);
+                int type = Form01.m_data.m_FuPanYingLi.FuPanYingLi4();
+                Form01.m_data.m_FuPanYingLi.CalJiaQiangJin(type);
                 UpdateData();
             } catch { }
         }

@@ -14,24 +14,17 @@ namespace WindowsApplication3
         /// </summary>
         public int SearchJiaoGang(string type, ref double dArea, ref double dIact)
         {
-            IEnumerator enumerator = this.m_JiaoGang.GetEnumerator();
-            while (true)
+            foreach (JiaoGang current in this.m_JiaoGang)
             {
-                JiaoGang current;
-                if (!enumerator.MoveNext())
-                {
-                    return 0x00200008;
-                }
-                current = (JiaoGang) enumerator.Current;
                 if (current.Type == type)
                 {
                     dArea = current.Area;
                     // Inertia is divided by 10000, e.g. 250000 becomes 25.
                     dIact = current.Inertia / 10000.0;
-                    break;
+                    return 0;
                 }
             }
-            return 0;
+            return 0x00200008;
         }
 
         /// <summary>

@@ -728,10 +728,10 @@ namespace WindowsApplication3
 			if(a<0)
 			{
 				a=-a;
-				return -(double)Math.Pow((double)a,1.0/3);
+				return -Math.Pow(a,1.0/3);
 			}
 			else
-				return (double)Math.Pow((double)a,1.0/3);
+				return Math.Pow(a,1.0/3);
 		}
 
 		///////////////////////////////////////////////////////////////////////////////////
