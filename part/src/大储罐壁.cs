@@ -227,33 +227,33 @@ namespace 自定义实体
             {
                 FDInfo _f = new FDInfo();
                 _f.Content = fendai[0];
-                string _andy = _f.Height.ToString();
-                string _bndy = _f.Thickness.ToString();
+                string h1 = _f.Height.ToString();
+                string t1 = _f.Thickness.ToString();
                 _f.Content = fendai[fendai.Count - 1];
-                string _aady = _f.Height.ToString();
-                string _body = _f.Thickness.ToString();
+                string hn = _f.Height.ToString();
+                string tn = _f.Thickness.ToString();
 
-                calYT.参数值.Add("h1=" + _andy);
-                calYT.参数值.Add("t1=" + _bndy);
-                calYT.参数值.Add("hn=" + _aady);
-                calYT.参数值.Add("tn=" + _body);
+                calYT.参数值.Add("h1=" + h1);
+                calYT.参数值.Add("t1=" + t1);
+                calYT.参数值.Add("hn=" + hn);
+                calYT.参数值.Add("tn=" + tn);
 
             }
 
-            double _d2 = 0;
+            double hmiddle = 0;
             // The first and last bands are skipped here because they are reported separately as h1
             // and hn.
             for (int i=1;i<fendai.Count-1;i++)
             {
                 FDInfo _f = new FDInfo();
                 _f.Content = fendai[i];
-                _d2 += _f.Height;
+                hmiddle += _f.Height;
             }
 
             // The Count-2 middle bands have Count-3 welds between them. Five bands of 2000 each
             // with weld width 3 give hmiddle = 6000 + 3×2 = 6006.
-            _d2 += HHFW *(fendai.Count-3);
-            calYT.参数值.Add("hmiddle=" + _d2.ToString());
+            hmiddle += HHFW *(fendai.Count-3);
+            calYT.参数值.Add("hmiddle=" + hmiddle.ToString());
             calYT.参数值.Add("tb=" + tb.ToString());
         }
 
