@@ -9,12 +9,12 @@ namespace WindowsApplication3
 
             if (m_type == "外浮顶")
             {
-                return 5242881;
+                return 0x500001;
             }
 
             if ((m_Pe <= 0.25) || (m_Pe > 6.9))
             {
-                return 5242882;
+                return 0x500002;
             }
 
             int ret;
@@ -27,9 +27,9 @@ namespace WindowsApplication3
 
             // Partition count must be 1..20, so myAL[m_NumPatition − 1] (top course) and myAL[0]
             // (bottom course) are valid.
-            if ((m_NumPatition <= 0) || (m_NumPatition > 20))
+            if ((m_NumPatition <= 0) || (m_NumPatition > MAX_PATITION))
             {
-                return 3145729;
+                return 0x300001;
             }
 
             m_tsl = myAL[m_NumPatition - 1].m_t;
@@ -61,7 +61,7 @@ namespace WindowsApplication3
             // A near-zero roof angle would make the sin and tan divisors below zero.
             if (m_guandingAngle < 0.000001)
             {
-                return 1048578;
+                return 0x100002;
             }
 
 
@@ -159,9 +159,9 @@ namespace WindowsApplication3
             m_Ns = (int)Math.Floor(m_SumHe / m_Hsafe);
 
             //以上已经计算加强圈数量
-            if (m_Ns >= 20) //加强圈超过20个.
+            if (m_Ns >= MAX_JQQ) //加强圈超过20个.
             {
-                return 3145737;
+                return 0x300009;
             }
             double piancha;
             if (m_Ns > 0)
@@ -352,7 +352,7 @@ namespace WindowsApplication3
             // A zero m_L2 means the type was not found in the table.
             if (l2 < 0.000001)
             {
-                return 2097159;  //加强圈验算的时候查询不到角钢
+                return 0x200007;  //加强圈验算的时候查询不到角钢
             }
             double a1 = L1 * t1;
             double a2 = l2 * t2;

@@ -241,9 +241,9 @@ public double GetShellEffectWeight()
 	{
 
 		double minThick=0;
-		if( m_NumPatition <= 0 || m_NumPatition > 20 )
+		if( m_NumPatition <= 0 || m_NumPatition > MAX_PATITION )
 		{
-			return  3145729;
+			return  0x300001;
 		}
 		for(int i=0;i<m_NumPatition;i++)
 		{
@@ -265,7 +265,7 @@ public double GetShellEffectWeight()
 		}
 		if( minThick <= 0 )
 		{
-			return  3145732;
+			return  0x300004;
 		}
 		this.m_minThick=minThick;
 
@@ -323,7 +323,7 @@ public double GetShellEffectWeight()
 	    double d1=m_D;
 		if(d1==0)
 		{
-			return  3145733;
+			return  0x300005;
 		}
 
 		sumH=Math.Round(sumh,3);
@@ -390,9 +390,9 @@ public double GetShellEffectWeight()
 
 	public  int  SearchJQQPos(int startpos,double move)
 	{
-		if( startpos >= 20 )
+		if( startpos >= MAX_JQQ )
 		{
-			return 3145737;
+			return 0x300009;
 		}
 
 		double temp1=0;
@@ -803,12 +803,12 @@ public double GetShellEffectWeight()
 	{
 		if(this.m_D<=0)
 		{
-			return 3145733;
+			return 0x300005;
 		}
 
 		if(this.m_P>18)
 		{
-			return 1048577;
+			return 0x100001;
 		}
 		double q = 0;
 		int ret = SearchQuFuQiangDu2014(this.m_MatKangYaHuan, m_T, false, ref q);
@@ -830,12 +830,12 @@ public double GetShellEffectWeight()
 	{
 		if(this.m_D<=0)
 		{
-			return 3145733;
+			return 0x300005;
 		}
 		
 		if(this.m_P>18)
 		{
-			return 1048577;
+			return 0x100001;
 		}
 
 		this.CalDlr();
@@ -848,11 +848,11 @@ public double GetShellEffectWeight()
 	{
 		if(this.m_D<=0)
 		{
-			return 3145733;
+			return 0x300005;
 		}
 		if(this.m_P>18)
 		{
-            return 1048577;
+            return 0x100001;
 		}
 
 		// The return code is ignored, so a failed lookup leaves the previous m_Pi in use.
@@ -905,11 +905,11 @@ public double GetShellEffectWeight()
 		}
 		if( m_KangZhenCal.m_δb <= 0 )
 		{
-			return 3145735;
+			return 0x300007;
 		}
 		if(m_D<=0)
 		{
-			return 3145733;
+			return 0x300005;
 		}
 		double roofeffweight=this.GetRoofEffectWeight();
 		double shelleffweight=this.GetShellEffectWeight();

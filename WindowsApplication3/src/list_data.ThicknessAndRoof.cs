@@ -282,7 +282,7 @@ namespace WindowsApplication3
         /// </summary>
         public int getBottomTanmo()
         {
-            if ((this.m_NumPatition <= 0) || (this.m_NumPatition > 20))
+            if ((this.m_NumPatition <= 0) || (this.m_NumPatition > MAX_PATITION))
             {
                 return 0x00300001;
             }
