@@ -18,8 +18,8 @@ namespace WindowsApplication3
         public double m_l;//650+第一节筒体长+两道环缝宽度+筒壁外侧到法兰外缘
         public double m_h1;//350+法兰厚度+第二节筒体长+第一条环缝宽
         public double m_H;//核算爬梯第1节笼圈长度
-        public double m_H_top;//核算爬梭第2节笼圈长度
-        public double m_H_down;//（核算爬梱第3节笼圈长度）
+        public double m_H_top;//核算爬梯第2节笼圈长度
+        public double m_H_down;//（核算爬梯第3节笼圈长度）
         public double m_PantiStart;//爬梯笼圈的下端到地面之间距离（m_PantiStart后）
         public double m_I1;//第1节笼圈上下传动钢丝绳的长度（H)
         public double m_I2;//第3节笼圈上下传动钢丝绳的长度（H_down)
@@ -38,8 +38,8 @@ namespace WindowsApplication3
         public double m_b1;//横杆
         public double m_L6;//爬梯上梯梁在法兰盘上至法兰平面下的一段与柱壳体之间的弧长
         public double m_R2;//梯子的半径
-        public double m_Alfa3;//法兰平面下相应于爬梱笼圈下端快面到地面之间的片段爬梱笼圈的相应的圆心角
-        public double m_Alfa2;//相当于第1节笼圈终端位置到塔式顶端之间的一段爬梱笼圈的相应的圆心角
+        public double m_Alfa3;//法兰平面下相应于爬梯笼圈下端快面到地面之间的片段爬梯笼圈的相应的圆心角
+        public double m_Alfa2;//相当于第1节笼圈终端位置到塔式顶端之间的一段爬梯笼圈的相应的圆心角
         public double m_Alfa;
         public double[] m_L3 = new double[10];//10个横杆间距
         public double[] m_Hn = new double[10];//与各横杆中心相应的高度
