@@ -53,9 +53,9 @@ namespace WindowsApplication3
                 activeConnection.Open();
                 adapter.Fill(dataSet, "JQQJiaoGanglib");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Console.WriteLine("Error: Failed to retrieve the required data from the DataBase.\n{0}", exception2.Message);
+                Console.WriteLine("Error: Failed to retrieve the required data from the DataBase.\n{0}", exception.Message);
                 return 0x00200003;
             }
             finally
@@ -103,9 +103,9 @@ namespace WindowsApplication3
                 activeConnection.Open();
                 adapter.Fill(dataSet, "LuoShuanlib");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Console.WriteLine("Error: Failed to retrieve the required data from the DataBase.\n{0}", exception2.Message);
+                Console.WriteLine("Error: Failed to retrieve the required data from the DataBase.\n{0}", exception.Message);
                 return 0x00200003;
             }
             finally
