@@ -1,8 +1,6 @@
 using WindowsApplication3;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace WindowsApplication3.Tests
 {
     public class StartTests
